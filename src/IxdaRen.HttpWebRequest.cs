@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using IxdaRen.GoodOldSockets;
 using IxdaRen.GoodOldSockets.Internal;
+using A;
 using System.Runtime.Serialization;
 
 namespace IxdaRen.System.Net  {
@@ -13,7 +14,7 @@ namespace IxdaRen.System.Net  {
 /// with global::System, because a bare System here would bind to the enclosing IxdaRen.System
 /// namespace.
 /// </summary>
-public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISerializable {
+public class HttpWebRequest : WebRequest, IProxyObject, IProxyMarker, ISerializable {
 
 	/// <summary>
 	/// Deserialization builds the real request from the same SerializationInfo, so this wrapper
@@ -37,9 +38,9 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			// WebException or ArgumentException. Every forwarding member below repeats this
 			// pattern.
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			// Throwing an existing exception object restarts its stack trace at this line, and
-			// PrepareRethrow is called on it first.
+			// Handle is called on it first.
 			throw inner;
 		}
 	}
@@ -58,12 +59,12 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 	/// must be an instance of the platform request type, or every cached method call on it will
 	/// fail.
 	/// </summary>
-	void IProxyObjectHolder.SetProxiedObject(object target)
+	void IProxyObject.SetProxiedObject(object target)
 	{
 		ProxiedObject=target;
 	}
 
-	object IProxyObjectHolder.GetProxiedObject()
+	object IProxyObject.GetProxiedObject()
 	{
 		return ProxiedObject;
 	}
@@ -83,7 +84,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -97,7 +98,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -117,7 +118,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -133,7 +134,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -147,7 +148,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -163,7 +164,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -177,7 +178,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -195,7 +196,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				throw;
 			}
 		}
@@ -212,7 +213,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -233,7 +234,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -247,7 +248,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -263,7 +264,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -277,7 +278,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -293,7 +294,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -307,7 +308,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -327,7 +328,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -341,7 +342,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -357,7 +358,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -371,7 +372,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -387,7 +388,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -401,7 +402,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -421,7 +422,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 			// A null from the real getter stays null rather than becoming an empty wrapper.
@@ -448,7 +449,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -464,7 +465,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -478,7 +479,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -492,11 +493,11 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		get {
 			try
 			{
-				return (global::System.Net.Cache.RequestCachePolicy)ReflectionCache.GetDefaultCachePolicy.Invoke();
+				return (global::System.Net.Cache.RequestCachePolicy)ReflectionCache.HttpWebRequestGetDefaultCachePolicy.Invoke();
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				// A bare throw rethrows the caught exception unchanged, keeping its stack trace.
 				throw;
 			}
@@ -504,11 +505,11 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		set {
 			try
 			{
-				ReflectionCache.SetDefaultCachePolicy.Invoke(value);
+				ReflectionCache.HttpWebRequestSetDefaultCachePolicy.Invoke(value);
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				throw;
 			}
 		}
@@ -518,22 +519,22 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		get {
 			try
 			{
-				return (int)ReflectionCache.GetDefaultMaximumErrorResponseLength.Invoke();
+				return (int)ReflectionCache.HttpWebRequestGetDefaultMaximumErrorResponseLength.Invoke();
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				throw;
 			}
 		}
 		set {
 			try
 			{
-				ReflectionCache.SetDefaultMaximumErrorResponseLength.Invoke(value);
+				ReflectionCache.HttpWebRequestSetDefaultMaximumErrorResponseLength.Invoke(value);
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				throw;
 			}
 		}
@@ -549,7 +550,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -563,7 +564,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -579,7 +580,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -600,7 +601,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 			if(result!=null)
@@ -623,7 +624,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -643,7 +644,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -657,7 +658,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -673,7 +674,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -687,7 +688,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -703,7 +704,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -717,7 +718,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -733,7 +734,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -747,7 +748,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -757,22 +758,22 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		get {
 			try
 			{
-				return (int)ReflectionCache.GetDefaultMaximumResponseHeadersLength.Invoke();
+				return (int)ReflectionCache.HttpWebRequestGetDefaultMaximumResponseHeadersLength.Invoke();
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				throw;
 			}
 		}
 		set {
 			try
 			{
-				ReflectionCache.SetDefaultMaximumResponseHeadersLength.Invoke(value);
+				ReflectionCache.HttpWebRequestSetDefaultMaximumResponseHeadersLength.Invoke(value);
 			}
 			catch(Exception ex)
 			{
-				ExceptionHelper.PrepareRethrow(ex);
+				ExceptionHelper.Handle(ex);
 				throw;
 			}
 		}
@@ -788,7 +789,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -802,7 +803,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -818,7 +819,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -832,7 +833,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -848,7 +849,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -862,7 +863,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -878,7 +879,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -892,7 +893,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -908,7 +909,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -922,7 +923,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -938,7 +939,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -952,7 +953,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -968,7 +969,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -982,7 +983,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -998,7 +999,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1012,7 +1013,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1028,7 +1029,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1044,7 +1045,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1058,7 +1059,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1074,7 +1075,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1090,7 +1091,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1104,7 +1105,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1120,7 +1121,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1134,7 +1135,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1150,7 +1151,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1164,7 +1165,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1180,7 +1181,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1194,7 +1195,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1210,7 +1211,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1224,7 +1225,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 			catch(global::System.Reflection.TargetInvocationException ex)
 			{
 				Exception inner=ex.InnerException;
-				ExceptionHelper.PrepareRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -1245,7 +1246,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1262,7 +1263,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1279,7 +1280,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1297,7 +1298,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1319,7 +1320,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1339,7 +1340,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1354,7 +1355,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1371,7 +1372,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1393,7 +1394,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 		// A null result is returned as null, never wrapped.
@@ -1432,7 +1433,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 		if(result == null)
@@ -1464,7 +1465,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}
@@ -1485,7 +1486,7 @@ public class HttpWebRequest : WebRequest, IProxyObjectHolder, IProxyMarker, ISer
 		catch(global::System.Reflection.TargetInvocationException ex)
 		{
 			Exception inner=ex.InnerException;
-			ExceptionHelper.PrepareRethrow(inner);
+			ExceptionHelper.Handle(inner);
 			throw inner;
 		}
 	}

@@ -9,14 +9,15 @@ using IxdaRen.GoodOldSockets;
 using IxdaRen.GoodOldSockets.Internal;
 using IxdaRen.System.Net.Sockets;
 using IxdaRen.System.Net.NetworkInformation;
+using A;
 
 namespace IxdaRen.System.Net
 {
     /// <summary>
     /// Thin wrapper: every member forwards by reflection to the object in ProxiedObject, so nothing
-    /// works until SetTarget has supplied it.
+    /// works until SetProxiedObject has supplied it.
     /// </summary>
-    public class WebResponse : MarshalByRefObject, IProxyTarget, IDisposable, IProxyMarker, ISerializable
+    public class WebResponse : MarshalByRefObject, IProxyObject, IDisposable, IProxyMarker, ISerializable
     {
         internal object ProxiedObject;
 
@@ -38,12 +39,12 @@ namespace IxdaRen.System.Net
                 ((IDisposable)ProxiedObject).Dispose();
         }
 
-        void IProxyTarget.SetTarget(object target){
+        void IProxyObject.SetProxiedObject(object target){
             // Setting a new target replaces the previous one without disposing it.
             ProxiedObject = target;
         }
 
-        object IProxyTarget.GetTarget(){
+        object IProxyObject.GetProxiedObject(){
             return ProxiedObject;
         }
 
@@ -55,16 +56,16 @@ namespace IxdaRen.System.Net
                     // Getters pass a null argument array, which reflection accepts for a method
                     // with no parameters; the result is unboxed straight to long, so a null return
                     // would throw here.
-                    return (long)((MethodBase)StubBootstrap.Methods[404]).Invoke(ProxiedObject, args);
+                    return (long)((MethodBase)ReflectionCache.Methods[404]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
                     // The inner exception is rethrown instead of the TargetInvocationException
                     // wrapper, so callers see the real implementation's exception type;
-                    // PrepareForRethrow runs first because a plain throw of an existing exception
+                    // Handle runs first because a plain throw of an existing exception
                     // would otherwise replace its stack trace.
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -76,12 +77,12 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)StubBootstrap.Methods[405]).Invoke(ProxiedObject, args);
+                    ((MethodBase)ReflectionCache.Methods[405]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -92,12 +93,12 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (string)((MethodBase)StubBootstrap.Methods[406]).Invoke(ProxiedObject, args);
+                    return (string)((MethodBase)ReflectionCache.Methods[406]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -107,12 +108,12 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)StubBootstrap.Methods[407]).Invoke(ProxiedObject, args);
+                    ((MethodBase)ReflectionCache.Methods[407]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -124,12 +125,12 @@ namespace IxdaRen.System.Net
                 object result;
                 try
                 {
-                    result = ((MethodBase)StubBootstrap.Methods[408]).Invoke(ProxiedObject, args);
+                    result = ((MethodBase)ReflectionCache.Methods[408]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
                 // The raw header object is wrapped in this layer's WebHeaderCollection so callers
@@ -150,12 +151,12 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (bool)((MethodBase)StubBootstrap.Methods[409]).Invoke(ProxiedObject, args);
+                    return (bool)((MethodBase)ReflectionCache.Methods[409]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -166,12 +167,12 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (bool)((MethodBase)StubBootstrap.Methods[410]).Invoke(ProxiedObject, args);
+                    return (bool)((MethodBase)ReflectionCache.Methods[410]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -183,12 +184,12 @@ namespace IxdaRen.System.Net
                 try
                 {
                     // Returned as the platform Uri type, since no wrapper exists for it.
-                    return (Uri)((MethodBase)StubBootstrap.Methods[411]).Invoke(ProxiedObject, args);
+                    return (Uri)((MethodBase)ReflectionCache.Methods[411]).Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
                     var inner = ex.InnerException;
-                    ReflectionExceptionProxy.PrepareForRethrow(inner);
+                    ExceptionHelper.Handle(inner);
                     throw inner;
                 }
             }
@@ -198,12 +199,12 @@ namespace IxdaRen.System.Net
             object[] args = null;
             try
             {
-                ((MethodBase)StubBootstrap.Methods[412]).Invoke(ProxiedObject, args);
+                ((MethodBase)ReflectionCache.Methods[412]).Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
                 var inner = ex.InnerException;
-                ReflectionExceptionProxy.PrepareForRethrow(inner);
+                ExceptionHelper.Handle(inner);
                 throw inner;
             }
         }
@@ -213,12 +214,12 @@ namespace IxdaRen.System.Net
             try
             {
                 // The stream is returned as is; closing it stays the caller's job alongside Close.
-                return (Stream)((MethodBase)StubBootstrap.Methods[413]).Invoke(ProxiedObject, args);
+                return (Stream)((MethodBase)ReflectionCache.Methods[413]).Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
                 var inner = ex.InnerException;
-                ReflectionExceptionProxy.PrepareForRethrow(inner);
+                ExceptionHelper.Handle(inner);
                 throw inner;
             }
         }
@@ -234,12 +235,12 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                ((MethodBase)StubBootstrap.Methods[414]).Invoke(ProxiedObject, args);
+                ((MethodBase)ReflectionCache.Methods[414]).Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
                 var inner = ex.InnerException;
-                ReflectionExceptionProxy.PrepareForRethrow(inner);
+                ExceptionHelper.Handle(inner);
                 throw inner;
             }
         }

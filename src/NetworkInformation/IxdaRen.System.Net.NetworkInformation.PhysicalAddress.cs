@@ -1,43 +1,44 @@
 using System;
 using System.Reflection;
 using IxdaRen.GoodOldSockets.Internal;
+using A;
 
 namespace IxdaRen.System.Net.NetworkInformation {
 	/// <summary>
-	/// Wraps a library address object held in _instance; every member forwards to it, so behaviour,
+	/// Wraps a library address object held in ProxiedObject; every member forwards to it, so behaviour,
 	/// equality and text form are the wrapped object's own.
 	/// </summary>
-	public class PhysicalAddress : IxdaRen.GoodOldSockets.Internal.ProxyBase, IxdaRen.GoodOldSockets.Internal.IProxyMarker {
+	public class PhysicalAddress : IxdaRen.GoodOldSockets.Internal.IProxyObject, IxdaRen.GoodOldSockets.Internal.IProxyMarker {
 		
-		internal object _instance;
+		internal object ProxiedObject;
 		
 		public PhysicalAddress(byte[] address) {
 			object[] args = new object[1];
 			args[0] = address;
 			try {
-				_instance = ProxyMembers._ConstructorInfos[59].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[59].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				// Reflection wraps any exception thrown by the target; unwrapping it lets callers
 				// catch the same exception types the library throws directly.
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
 		
 		/// <summary>
-		/// Leaves _instance null so a caller can attach an existing object; any member used before
+		/// Leaves ProxiedObject null so a caller can attach an existing object; any member used before
 		/// that fails on the null instance.
 		/// </summary>
 		internal PhysicalAddress() {
 		}
 		
-		void IxdaRen.GoodOldSockets.Internal.ProxyBase.SetInstance(object instance) {
-			_instance = instance;
+		void IxdaRen.GoodOldSockets.Internal.IProxyObject.SetProxiedObject(object instance) {
+			ProxiedObject = instance;
 		}
 		
-		object IxdaRen.GoodOldSockets.Internal.ProxyBase.GetInstance() {
-			return _instance;
+		object IxdaRen.GoodOldSockets.Internal.IProxyObject.GetProxiedObject() {
+			return ProxiedObject;
 		}
 		
 		public static PhysicalAddress Parse(string address) {
@@ -45,16 +46,16 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			args[0] = address;
 			object result;
 			try {
-				result = ((MethodBase)ProxyMembers._MethodInfos[612]).Invoke(null, args);
+				result = ((MethodBase)ReflectionCache.Methods[612]).Invoke(null, args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 			// A null result from the wrapped method is passed on as null, not as an empty wrapper.
 			if(result != null) {
 				PhysicalAddress proxyResult = new PhysicalAddress();
-				proxyResult._instance = result;
+				proxyResult.ProxiedObject = result;
 				return proxyResult;
 			}
 			return null;
@@ -62,9 +63,9 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		
 		public override bool Equals(object comparand) {
 			// Unproxify arguments
-			object _comparand = (comparand is IxdaRen.GoodOldSockets.Internal.ProxyBase) ? (((IxdaRen.GoodOldSockets.Internal.ProxyBase) comparand).GetInstance()) : (comparand);
+			object _comparand = (comparand is IxdaRen.GoodOldSockets.Internal.IProxyObject) ? (((IxdaRen.GoodOldSockets.Internal.IProxyObject) comparand).GetProxiedObject()) : (comparand);
 			// Call the method
-			return _instance.Equals(_comparand);
+			return ProxiedObject.Equals(_comparand);
 		}
 		
 		/// <summary>
@@ -72,23 +73,23 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		/// </summary>
 		public override int GetHashCode() {
 			// Call the method
-			return _instance.GetHashCode();
+			return ProxiedObject.GetHashCode();
 		}
 		
 		public byte[] GetAddressBytes() {
 			object[] args = null;
 			try {
-				return (byte[])(((MethodBase)ProxyMembers._MethodInfos[615]).Invoke(_instance, args));
+				return (byte[])(((MethodBase)ReflectionCache.Methods[615]).Invoke(ProxiedObject, args));
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
 		
 		public override string ToString() {
 			// Call the method
-			return _instance.ToString();
+			return ProxiedObject.ToString();
 		}
 	}
 	

@@ -1,5 +1,6 @@
 namespace IxdaRen.System.Net.NetworkInformation {
-	using ProxyInternals;
+	using IxdaRen.GoodOldSockets.Internal;
+	using A;
 	using global::System;
 	using global::System.Collections;
 	using global::System.Collections.Generic;

@@ -3,7 +3,8 @@ namespace IxdaRen.System.Net.NetworkInformation {
 	using global::System.Collections;
 	using global::System.Collections.Generic;
 	using global::System.Reflection;
-  	using ProxyInternals;
+  	using IxdaRen.GoodOldSockets.Internal;
+  	using A;
 
 	/// <summary>
 	/// Wraps a platform collection of unicast address entries. Items are wrapped on the way out and

@@ -1,15 +1,16 @@
 using System;
 using System.Reflection;
 using IxdaRen.GoodOldSockets.Internal;
+using A;
 
 namespace IxdaRen.System.Net.Sockets {
 	/// <summary>
-	/// Wraps a library send-packet element in _instance; each constructor picks a different cached
+	/// Wraps a library send-packet element in ProxiedObject; each constructor picks a different cached
 	/// constructor by index, so the argument order must match that constructor exactly.
 	/// </summary>
-	public class SendPacketsElement : IxdaRen.GoodOldSockets.Internal.ProxyBase, IxdaRen.GoodOldSockets.Internal.IProxyMarker {
+	public class SendPacketsElement : IxdaRen.GoodOldSockets.Internal.IProxyObject, IxdaRen.GoodOldSockets.Internal.IProxyMarker {
 		
-		internal object _instance;
+		internal object ProxiedObject;
 		
 		public SendPacketsElement(byte[] buffer) {
 			object[] args = new object[1];
@@ -17,10 +18,10 @@ namespace IxdaRen.System.Net.Sockets {
 			try {
 				// Buffer-only form, with no offset or count passed; range and null checks are left
 				// to the wrapped constructor, whose exceptions come through unchanged.
-				_instance = ProxyMembers._ConstructorInfos[10].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[10].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -32,10 +33,10 @@ namespace IxdaRen.System.Net.Sockets {
 			args[1] = offset;
 			args[2] = count;
 			try {
-				_instance = ProxyMembers._ConstructorInfos[11].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[11].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -47,10 +48,10 @@ namespace IxdaRen.System.Net.Sockets {
 			args[2] = count;
 			args[3] = endOfPacket;
 			try {
-				_instance = ProxyMembers._ConstructorInfos[12].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[12].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -63,10 +64,10 @@ namespace IxdaRen.System.Net.Sockets {
 			object[] args = new object[1];
 			args[0] = filepath;
 			try {
-				_instance = ProxyMembers._ConstructorInfos[13].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[13].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -77,10 +78,10 @@ namespace IxdaRen.System.Net.Sockets {
 			args[1] = offset;
 			args[2] = count;
 			try {
-				_instance = ProxyMembers._ConstructorInfos[14].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[14].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
@@ -92,27 +93,27 @@ namespace IxdaRen.System.Net.Sockets {
 			args[2] = count;
 			args[3] = endOfPacket;
 			try {
-				_instance = ProxyMembers._ConstructorInfos[15].Invoke(args);
+				ProxiedObject = ReflectionCache.Constructors[15].Invoke(args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
-				ProxyExceptions._PrepareForRethrow(inner);
+				ExceptionHelper.Handle(inner);
 				throw inner;
 			}
 		}
 		
 		/// <summary>
-		/// Used when an existing object is attached later through SetInstance; until then every
+		/// Used when an existing object is attached later through SetProxiedObject; until then every
 		/// property fails on a null instance.
 		/// </summary>
 		internal SendPacketsElement() {
 		}
 		
-		void IxdaRen.GoodOldSockets.Internal.ProxyBase.SetInstance(object instance) {
-			_instance = instance;
+		void IxdaRen.GoodOldSockets.Internal.IProxyObject.SetProxiedObject(object instance) {
+			ProxiedObject = instance;
 		}
 		
-		object IxdaRen.GoodOldSockets.Internal.ProxyBase.GetInstance() {
-			return _instance;
+		object IxdaRen.GoodOldSockets.Internal.IProxyObject.GetProxiedObject() {
+			return ProxiedObject;
 		}
 		
 		public byte[] Buffer {
@@ -122,12 +123,12 @@ namespace IxdaRen.System.Net.Sockets {
 					// Each getter invokes the cached property getter on the wrapped object and
 					// casts the boxed result back; the cast fails if the cached index points at a
 					// getter of another type.
-					return (byte[])(((MethodBase)ProxyMembers._MethodInfos[47]).Invoke(_instance, args));
+					return (byte[])(((MethodBase)ReflectionCache.Methods[47]).Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
 					// Exceptions from the getter are unwrapped so they surface as the library
 					// would raise them.
-					ProxyExceptions._PrepareForRethrow(inner);
+					ExceptionHelper.Handle(inner);
 					throw inner;
 				}
 			}
@@ -137,10 +138,10 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (int)(((MethodBase)ProxyMembers._MethodInfos[48]).Invoke(_instance, args));
+					return (int)(((MethodBase)ReflectionCache.Methods[48]).Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
-					ProxyExceptions._PrepareForRethrow(inner);
+					ExceptionHelper.Handle(inner);
 					throw inner;
 				}
 			}
@@ -150,10 +151,10 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (bool)(((MethodBase)ProxyMembers._MethodInfos[49]).Invoke(_instance, args));
+					return (bool)(((MethodBase)ReflectionCache.Methods[49]).Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
-					ProxyExceptions._PrepareForRethrow(inner);
+					ExceptionHelper.Handle(inner);
 					throw inner;
 				}
 			}
@@ -163,10 +164,10 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (string)(((MethodBase)ProxyMembers._MethodInfos[50]).Invoke(_instance, args));
+					return (string)(((MethodBase)ReflectionCache.Methods[50]).Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
-					ProxyExceptions._PrepareForRethrow(inner);
+					ExceptionHelper.Handle(inner);
 					throw inner;
 				}
 			}
@@ -176,10 +177,10 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (int)(((MethodBase)ProxyMembers._MethodInfos[51]).Invoke(_instance, args));
+					return (int)(((MethodBase)ReflectionCache.Methods[51]).Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
-					ProxyExceptions._PrepareForRethrow(inner);
+					ExceptionHelper.Handle(inner);
 					throw inner;
 				}
 			}

@@ -19,7 +19,7 @@ namespace A {
     /// entry's position is part of the contract. Reordering or inserting entries shifts every index
     /// after them.
     /// </summary>
-    internal static class SystemNetTypeCache {
+    internal static class ReflectionCache {
         /// <summary>
         /// Set before any lookup runs, so Initialize does its work at most once per domain. A later
         /// call returns at once, even if the first run threw partway through.
@@ -127,7 +127,7 @@ namespace A {
         /// Runs Initialize on first use of the class. An exception here surfaces to callers as a
         /// TypeInitializationException, and the class stays unusable for the rest of the domain.
         /// </summary>
-        static SystemNetTypeCache()
+        static ReflectionCache()
         {
             Initialize();
         }
@@ -135,17 +135,17 @@ namespace A {
         /// <summary>
         /// Finds the wrapper registered for a platform type by scanning every entry, so the cost is
         /// linear in the number of registrations. The first match wins. The factory runs through
-        /// DynamicInvoke with no arguments. The result is null if the created object is not an `a`.
+        /// DynamicInvoke with no arguments. The result is null if the created object is not an IProxyObject.
         /// An unregistered type throws.
         /// </summary>
-        internal static a GetWrapperInstance(Type targetType)
+        internal static IProxyObject GetWrapperInstance(Type targetType)
         {
             foreach (WrapperTypeInfo current in wrapperTypes.Values)
             {
                 if (current.TargetType == targetType)
                 {
                     object obj = current.CreateInstanceFunc.DynamicInvoke(new object[0]);
-                    return obj as a;
+                    return obj as IProxyObject;
                 }
             }
             throw new Exception("GetWrapperInstance: WrapperTypeInfo not found");

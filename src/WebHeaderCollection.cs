@@ -1,0 +1,21 @@
+namespace IxdaRen.System.Net {
+	using IxdaRen.GoodOldSockets.Internal;
+
+	/// <summary>
+	/// Wraps a platform WebHeaderCollection held in ProxiedObject.
+	/// </summary>
+	public class WebHeaderCollection : IProxyObject, IProxyMarker {
+		internal object ProxiedObject;
+
+		internal WebHeaderCollection() {
+		}
+
+		void IProxyObject.SetProxiedObject(object proxiedObject) {
+			this.ProxiedObject = proxiedObject;
+		}
+
+		object IProxyObject.GetProxiedObject() {
+			return this.ProxiedObject;
+		}
+	}
+}
