@@ -17,5 +17,12 @@ namespace IxdaRen.System.Net {
 		object IProxyObject.GetProxiedObject() {
 			return this.ProxiedObject;
 		}
+
+		/// <summary>
+		/// Hands on to the wrapped endpoint, so an IPEndPoint reads as address and port.
+		/// </summary>
+		public override string ToString() {
+			return this.ProxiedObject.ToString();
+		}
 	}
 }

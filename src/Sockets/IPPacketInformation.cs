@@ -1,5 +1,8 @@
 namespace IxdaRen.System.Net.Sockets {
+	using global::System;
+	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
+	using A;
 
 	/// <summary>
 	/// Wraps a platform IPPacketInformation held in ProxiedObject.
@@ -13,6 +16,46 @@ namespace IxdaRen.System.Net.Sockets {
 
 		object IProxyObject.GetProxiedObject() {
 			return this.ProxiedObject;
+		}
+
+		public IPAddress Address {
+			get {
+				object[] array = null;
+				object obj;
+				try
+				{
+					obj = ((MethodBase)ReflectionCache.Methods[4]).Invoke(this.ProxiedObject, array);
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+				if (obj != null)
+				{
+					IPAddress ipaddress = new IPAddress();
+					ipaddress.ProxiedObject = obj;
+					return ipaddress;
+				}
+				return null;
+			}
+		}
+
+		public int Interface {
+			get {
+				object[] array = null;
+				try
+				{
+					return (int)(((MethodBase)ReflectionCache.Methods[5]).Invoke(this.ProxiedObject, array));
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+			}
 		}
 	}
 }

@@ -1,5 +1,8 @@
 namespace IxdaRen.System.Net.Sockets {
+	using global::System;
+	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
+	using A;
 
 	/// <summary>
 	/// Wraps a platform LingerOption held in ProxiedObject.
@@ -10,12 +13,60 @@ namespace IxdaRen.System.Net.Sockets {
 		internal LingerOption() {
 		}
 
+		public LingerOption(bool enable, int seconds) {
+			object[] array = new object[2];
+			array[0] = enable;
+			array[1] = seconds;
+			try
+			{
+				this.ProxiedObject = ReflectionCache.Constructors[2].Invoke(array);
+			}
+			catch (TargetInvocationException ex)
+			{
+				Exception innerException = ex.InnerException;
+				ExceptionHelper.Handle(innerException);
+				throw innerException;
+			}
+		}
+
 		void IProxyObject.SetProxiedObject(object proxiedObject) {
 			this.ProxiedObject = proxiedObject;
 		}
 
 		object IProxyObject.GetProxiedObject() {
 			return this.ProxiedObject;
+		}
+
+		public bool Enabled {
+			get {
+				object[] array = null;
+				try
+				{
+					return (bool)(((MethodBase)ReflectionCache.Methods[10]).Invoke(this.ProxiedObject, array));
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+			}
+		}
+
+		public int LingerTime {
+			get {
+				object[] array = null;
+				try
+				{
+					return (int)(((MethodBase)ReflectionCache.Methods[12]).Invoke(this.ProxiedObject, array));
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+			}
 		}
 	}
 }

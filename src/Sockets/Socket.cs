@@ -179,14 +179,13 @@ namespace IxdaRen.System.Net.Sockets
 		public SocketType SocketType {
 			get {
 				try {
-					// This catches every exception, not only TargetInvocationException. An
-					// exception from Invoke is therefore rethrown as it is, without unwrapping.
 					// The boxed runtime enum is unboxed as Int32 and then cast, so both enums must
 					// share numeric values.
 					return (SocketType)(Int32)((MethodBase)ReflectionCache.Methods[69]).Invoke(ProxiedObject, null);
-				} catch (Exception ex) {
-					ExceptionHelper.Handle(ex);
-					throw;
+				} catch (TargetInvocationException ex) {
+					var inner = ex.InnerException;
+					ExceptionHelper.Handle(inner);
+					throw inner;
 				}
 			}
 		}
@@ -240,9 +239,10 @@ namespace IxdaRen.System.Net.Sockets
 			get {
 				try {
 					return (AddressFamily)(Int32)((MethodBase)ReflectionCache.Methods[161]).Invoke(ProxiedObject, null);
-				} catch (Exception ex) {
-					ExceptionHelper.Handle(ex);
-					throw;
+				} catch (TargetInvocationException ex) {
+					var inner = ex.InnerException;
+					ExceptionHelper.Handle(inner);
+					throw inner;
 				}
 			}
 		}
@@ -263,9 +263,10 @@ namespace IxdaRen.System.Net.Sockets
 			get {
 				try {
 					return (ProtocolType)(Int32)((MethodBase)ReflectionCache.Methods[165]).Invoke(ProxiedObject, null);
-				} catch (Exception ex) {
-					ExceptionHelper.Handle(ex);
-					throw;
+				} catch (TargetInvocationException ex) {
+					var inner = ex.InnerException;
+					ExceptionHelper.Handle(inner);
+					throw inner;
 				}
 			}
 		}
@@ -312,14 +313,38 @@ namespace IxdaRen.System.Net.Sockets
 			}
 		}
 		/// <summary>
-		/// The lists are handed on unchanged. The runtime sees whatever objects they contain.
+		/// The runtime gets lists of the runtime sockets. Afterwards each caller list keeps only the
+		/// wrappers whose socket the runtime left in its list.
 		/// </summary>
 		public static void Select(IList checkRead, IList checkWrite, IList checkError, Int32 microSeconds) {
+			var read = UnwrapList(checkRead);
+			var write = UnwrapList(checkWrite);
+			var error = UnwrapList(checkError);
 			try {
-				ReflectionCache.SocketSelect(checkRead, checkWrite, checkError, microSeconds);
+				ReflectionCache.SocketSelect(read, write, error, microSeconds);
 			} catch (Exception ex) {
 				ExceptionHelper.Handle(ex);
 				throw;
+			}
+			KeepSelected(checkRead, read);
+			KeepSelected(checkWrite, write);
+			KeepSelected(checkError, error);
+		}
+		private static ArrayList UnwrapList(IList list) {
+			if (list is null)
+				return null;
+			var proxied = new ArrayList(list.Count);
+			foreach (var item in list)
+				proxied.Add(item is IProxyObject ? (item as IProxyObject).GetProxiedObject() : item);
+			return proxied;
+		}
+		private static void KeepSelected(IList list, ArrayList selected) {
+			if (list is null)
+				return;
+			for (var i = list.Count - 1; i >= 0; i--) {
+				var item = list[i];
+				if (!selected.Contains(item is IProxyObject ? (item as IProxyObject).GetProxiedObject() : item))
+					list.RemoveAt(i);
 			}
 		}
 		public Boolean AcceptAsync(SocketAsyncEventArgs e) {

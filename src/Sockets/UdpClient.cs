@@ -68,9 +68,7 @@ namespace IxdaRen.System.Net.Sockets {
 
 		public UdpClient(IPEndPoint localEP) {
 			object[] array = new object[1];
-			// localEP is read without a null check, so a null endpoint throws
-			// NullReferenceException here rather than reaching the platform constructor.
-			array[0] = localEP.ProxiedObject;
+			array[0] = ((localEP != null) ? localEP.ProxiedObject : null);
 			try
 			{
 				this.ProxiedObject = ReflectionCache.Constructors[33].Invoke(array);
