@@ -194,10 +194,11 @@ public class HttpWebRequest : WebRequest, IProxyObject, IProxyMarker, ISerializa
 				// number only, so the two enums must agree value for value.
 				return (DecompressionMethods)(int)ReflectionCache.Methods[441].Invoke(ProxiedObject,args);
 			}
-			catch(Exception ex)
+			catch(global::System.Reflection.TargetInvocationException ex)
 			{
-				ExceptionHelper.Handle(ex);
-				throw;
+				Exception inner=ex.InnerException;
+				ExceptionHelper.Handle(inner);
+				throw inner;
 			}
 		}
 		set {

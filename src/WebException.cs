@@ -104,9 +104,7 @@ namespace IxdaRen.System.Net {
 			array[0] = message;
 			array[1] = innerException;
 			array[2] = Enum.ToObject(ReflectionCache.EnumTypes[20], (object)status);
-			// response is read without a null check, so a null response throws
-			// NullReferenceException before the platform constructor runs.
-			array[3] = response.ProxiedObject;
+			array[3] = ((response != null) ? response.ProxiedObject : null);
 			try
 			{
 				this.ProxiedObject = ReflectionCache.Constructors[58].Invoke(array);
@@ -169,14 +167,35 @@ namespace IxdaRen.System.Net {
 				object[] array = null;
 				try
 				{
-					// Uses the same numeric enum cast as above; any exception is handled and
-					// rethrown unchanged.
+					// Uses the same numeric enum cast as above.
 					return (WebExceptionStatus)(((int)(((MethodBase)ReflectionCache.Methods[583]).Invoke(this.ProxiedObject, array))));
 				}
-				catch (Exception ex)
+				catch (TargetInvocationException ex)
 				{
-					ExceptionHelper.Handle(ex);
-					throw;
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The wrapped exception's message, not the base InvalidOperationException's.
+		/// </summary>
+		public override string Message
+		{
+			get
+			{
+				object[] array = null;
+				try
+				{
+					return (string)((MethodBase)ReflectionCache.Methods[588]).Invoke(this.ProxiedObject, array);
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
 				}
 			}
 		}

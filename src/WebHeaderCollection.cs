@@ -17,5 +17,12 @@ namespace IxdaRen.System.Net {
 		object IProxyObject.GetProxiedObject() {
 			return this.ProxiedObject;
 		}
+
+		/// <summary>
+		/// Hands on to the wrapped collection: the headers as they go over the wire.
+		/// </summary>
+		public override string ToString() {
+			return this.ProxiedObject.ToString();
+		}
 	}
 }

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using Listener = global::System.Net.HttpListener;
+
+namespace IxdaRen.System.Net.Tests
+{
+    /// <summary>
+    /// An HTTP server on 127.0.0.1 at a port the system chose. It answers "/missing" with 404 and
+    /// any other path with "hello" as text/plain, and keeps what the last request carried.
+    /// </summary>
+    internal sealed class LocalHttpServer : IDisposable
+    {
+        internal const string Body = "hello";
+        readonly Listener listener = new Listener();
+        internal readonly string Url;
+        internal string Method, UserAgent, Range, RequestBody;
+
+        internal LocalHttpServer()
+        {
+            var probe = new global::System.Net.Sockets.TcpListener(global::System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((global::System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        /// <summary>A 127.0.0.1 URL where nobody listens.</summary>
+        internal static string ClosedUrl()
+        {
+            var probe = new global::System.Net.Sockets.TcpListener(global::System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((global::System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return "http://127.0.0.1:" + port + "/";
+        }
+
+        void Serve()
+        {
+            while (listener.IsListening)
+            {
+                global::System.Net.HttpListenerContext context;
+                try { context = listener.GetContext(); }
+                catch (Exception) { return; }
+                var request = context.Request;
+                Method = request.HttpMethod;
+                UserAgent = request.UserAgent;
+                Range = request.Headers["Range"];
+                using (var reader = new StreamReader(request.InputStream))
+                    RequestBody = reader.ReadToEnd();
+                var response = context.Response;
+                response.StatusCode = request.Url.AbsolutePath == "/missing" ? 404 : 200;
+                response.ContentType = "text/plain";
+                var bytes = Encoding.ASCII.GetBytes(Body);
+                response.ContentLength64 = bytes.Length;
+                response.OutputStream.Write(bytes, 0, bytes.Length);
+                response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
