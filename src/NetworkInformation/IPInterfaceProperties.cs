@@ -1,5 +1,8 @@
 namespace IxdaRen.System.Net.NetworkInformation {
+	using global::System;
+	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
+	using A;
 
 	/// <summary>
 	/// Wraps a platform IPInterfaceProperties held in ProxiedObject.
@@ -16,6 +19,30 @@ namespace IxdaRen.System.Net.NetworkInformation {
 
 		object IProxyObject.GetProxiedObject() {
 			return this.ProxiedObject;
+		}
+
+		public virtual UnicastIPAddressInformationCollection UnicastAddresses {
+			get {
+				object[] array = null;
+				object obj;
+				try
+				{
+					obj = ((MethodBase)ReflectionCache.Methods[639]).Invoke(this.ProxiedObject, array);
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+				if (obj != null)
+				{
+					UnicastIPAddressInformationCollection addresses = new UnicastIPAddressInformationCollection();
+					addresses.ProxiedObject = obj;
+					return addresses;
+				}
+				return null;
+			}
 		}
 	}
 }

@@ -89,14 +89,14 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				{
 					// Unboxing as int requires the platform enum's underlying type to be int. The
 					// number is then cast to this library's enum, so both enums must use the same
-					// values. Any exception, including TargetInvocationException itself, is passed
-					// to ExceptionHelper.Handle and rethrown unchanged.
+					// values.
 					return (DuplicateAddressDetectionState)(((int)(((MethodBase)ReflectionCache.Methods[699]).Invoke(this.ProxiedObject, array))));
 				}
-				catch (Exception ex)
+				catch (TargetInvocationException ex)
 				{
-					ExceptionHelper.Handle(ex);
-					throw;
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
 				}
 			}
 		}
@@ -139,10 +139,11 @@ namespace IxdaRen.System.Net.NetworkInformation {
 					// DuplicateAddressDetectionState.
 					return (PrefixOrigin)(((int)(((MethodBase)ReflectionCache.Methods[701]).Invoke(this.ProxiedObject, array))));
 				}
-				catch (Exception ex)
+				catch (TargetInvocationException ex)
 				{
-					ExceptionHelper.Handle(ex);
-					throw;
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
 				}
 			}
 		}
@@ -156,10 +157,11 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				{
 					return (SuffixOrigin)(((int)(((MethodBase)ReflectionCache.Methods[702]).Invoke(this.ProxiedObject, array))));
 				}
-				catch (Exception ex)
+				catch (TargetInvocationException ex)
 				{
-					ExceptionHelper.Handle(ex);
-					throw;
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
 				}
 			}
 		}

@@ -141,11 +141,6 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			// The staging array uses the platform element type so the platform CopyTo accepts it,
 			// and it has the caller's length. A null array throws NullReferenceException here.
 			Array proxiedArray = global::System.Array.CreateInstance(ReflectionCache.Types[39], array.Length);
-			for (int i = 0; i < proxiedArray.Length; i++) {
-				// Every slot of the caller's array must hold a wrapper, since each slot's
-				// ProxiedObject is read. A null slot throws NullReferenceException.
-				proxiedArray.SetValue(array[i].ProxiedObject, i);
-			}
 			object[] array2 = new object[2];
 			array2[0] = proxiedArray;
 			array2[1] = offset;
@@ -158,6 +153,16 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				Exception innerException = ex.InnerException;
 				ExceptionHelper.Handle(innerException);
 				throw innerException;
+			}
+			// The platform filled the staging array from the offset on; each item it wrote goes
+			// back to the caller's array in a wrapper.
+			for (int i = offset; i < proxiedArray.Length; i++) {
+				object item = proxiedArray.GetValue(i);
+				if (item != null) {
+					UnicastIPAddressInformation unicastipaddressInformation = new UnicastIPAddressInformation();
+					unicastipaddressInformation.ProxiedObject = item;
+					array[i] = unicastipaddressInformation;
+				}
 			}
 		}
 

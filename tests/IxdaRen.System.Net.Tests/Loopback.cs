@@ -1,11 +1,16 @@
+using System;
 using System.Linq;
+using System.Threading;
 using IxdaRen.System.Net.Sockets;
+using Xunit;
 
 namespace IxdaRen.System.Net.Tests
 {
     /// <summary>Sockets on 127.0.0.1 with ports chosen by the system.</summary>
     internal static class Loopback
     {
+        internal static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
+
         internal static IPEndPoint AnyPort()
         {
             return new IPEndPoint(IPAddress.Parse("127.0.0.1"), 0);
@@ -56,6 +61,17 @@ namespace IxdaRen.System.Net.Tests
                 got += n;
             }
             return buffer.Take(got).ToArray();
+        }
+
+        /// <summary>Starts an …Async operation and waits for Completed, unless it finished at once.</summary>
+        internal static void Run(Func<SocketAsyncEventArgs, bool> operation, SocketAsyncEventArgs e)
+        {
+            var done = new ManualResetEvent(false);
+            EventHandler<SocketAsyncEventArgs> handler = (sender, args) => done.Set();
+            e.Completed += handler;
+            if (operation(e))
+                Assert.True(done.WaitOne(5000));
+            e.Completed -= handler;
         }
     }
 }

@@ -12,7 +12,6 @@ namespace IxdaRen.System.Net.Tests
     public class SocketTests
     {
         static readonly byte[] Hello = Encoding.ASCII.GetBytes("hello");
-        static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
 
         [Fact]
         public void NewSocketReadsBackItsFamilyTypeAndProtocol()
@@ -74,7 +73,7 @@ namespace IxdaRen.System.Net.Tests
             sender.SendTo(Hello, receiver.LocalEndPoint);
             var flags = SocketFlags.None;
             IPPacketInformation info;
-            if (OnMono)
+            if (Loopback.OnMono)
             {
                 // Mono 6.8 has no ReceiveMessageFrom: its own exception comes through.
                 Assert.Throws<NotImplementedException>(() => receiver.ReceiveMessageFrom(buffer, 0, buffer.Length, ref flags, ref from, out info));
@@ -135,7 +134,7 @@ namespace IxdaRen.System.Net.Tests
 
             var client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             var connect = new SocketAsyncEventArgs { RemoteEndPoint = listener.LocalEndPoint };
-            Run(client.ConnectAsync, connect);
+            Loopback.Run(client.ConnectAsync, connect);
             Assert.Equal(SocketError.Success, connect.SocketError);
             Assert.True(accepted.WaitOne(5000));
             Assert.Same(accept, completedArgs);
@@ -145,27 +144,16 @@ namespace IxdaRen.System.Net.Tests
 
             var send = new SocketAsyncEventArgs();
             send.SetBuffer(Hello, 0, 5);
-            Run(client.SendAsync, send);
+            Loopback.Run(client.SendAsync, send);
             Assert.Equal(5, send.BytesTransferred);
             var receive = new SocketAsyncEventArgs();
             receive.SetBuffer(new byte[5], 0, 5);
-            Run(server.ReceiveAsync, receive);
+            Loopback.Run(server.ReceiveAsync, receive);
             Assert.Equal(SocketError.Success, receive.SocketError);
             Assert.True(receive.BytesTransferred > 0);
             foreach (var socket in new[] { listener, client, server })
                 socket.Close();
             ((IDisposable)receive).Dispose();
-        }
-
-        /// <summary>Starts an …Async operation and waits for Completed, unless it finished at once.</summary>
-        static void Run(Func<SocketAsyncEventArgs, bool> operation, SocketAsyncEventArgs e)
-        {
-            var done = new ManualResetEvent(false);
-            EventHandler<SocketAsyncEventArgs> handler = (sender, args) => done.Set();
-            e.Completed += handler;
-            if (operation(e))
-                Assert.True(done.WaitOne(5000));
-            e.Completed -= handler;
         }
 
         [Fact]
@@ -210,7 +198,7 @@ namespace IxdaRen.System.Net.Tests
             Assert.Same(server, Assert.Single(checkRead));
             Assert.Equal(5, server.Available);
             var outValue = new byte[4];
-            if (OnMono)
+            if (Loopback.OnMono)
                 // Mono on Linux refuses every IOControl code with its own SocketException.
                 Assert.Throws<global::System.Net.Sockets.SocketException>(() => server.IOControl(IOControlCode.DataToRead, null, outValue));
             else
