@@ -234,11 +234,18 @@ namespace IxdaRen.System.Net.Tests
             Assert.Equal(3, sender.EndSend(sender.BeginSend(Hello, 3, null, null)));
             Assert.Equal(3, receiver.EndReceive(receiver.BeginReceive(null, null), ref from).Length);
 
-            var group = IPAddress.Parse("239.255.42.99");
-            receiver.JoinMulticastGroup(group);
-            receiver.DropMulticastGroup(group);
             sender.Close();
             receiver.Close();
+
+            // The group is joined on the loopback interface by its index, so that nothing leaves it.
+            var loopbackIndex = global::System.IO.File.Exists("/sys/class/net/lo/ifindex")
+                ? int.Parse(global::System.IO.File.ReadAllText("/sys/class/net/lo/ifindex").Trim())
+                : global::System.Net.NetworkInformation.NetworkInterface.IPv6LoopbackInterfaceIndex;
+            var member = new UdpClient(AddressFamily.InterNetworkV6);
+            var group = IPAddress.Parse("ff12::4242");
+            member.JoinMulticastGroup(loopbackIndex, group);
+            member.DropMulticastGroup(group, loopbackIndex);
+            member.Close();
         }
 
         [Fact]
