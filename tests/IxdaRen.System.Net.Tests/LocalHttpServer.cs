@@ -19,17 +19,13 @@ namespace IxdaRen.System.Net.Tests
 
         internal LocalHttpServer()
         {
-            var probe = new global::System.Net.Sockets.TcpListener(global::System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((global::System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Url = "http://127.0.0.1:" + port + "/";
+            Url = ClosedUrl();
             listener.Prefixes.Add(Url);
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
-        /// <summary>A 127.0.0.1 URL where nobody listens.</summary>
+        /// <summary>A 127.0.0.1 URL at a port the system chose, where nobody listens yet.</summary>
         internal static string ClosedUrl()
         {
             var probe = new global::System.Net.Sockets.TcpListener(global::System.Net.IPAddress.Loopback, 0);
