@@ -42,8 +42,8 @@ static class Program
         for (var i = 0; i < interfaces.Length; i++)
         {
             var addresses = interfaces[i].GetIPProperties().UnicastAddresses;
-            Console.WriteLine("Interface " + i + ": " + addresses.Count + " unicast address(es), IPv4 masks: "
-                + string.Join(", ", addresses.Select(a => a.IPv4Mask.ToString())));
+            Console.WriteLine("Interface " + i + " unicast addresses: "
+                + string.Join(", ", addresses.Select(a => a.Address + " mask " + a.IPv4Mask)));
         }
 
         var mac = args.FirstOrDefault(a => !a.StartsWith("http", StringComparison.OrdinalIgnoreCase)) ?? "00-11-22-33-44-55";

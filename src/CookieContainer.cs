@@ -1,5 +1,8 @@
 namespace IxdaRen.System.Net {
+	using global::System;
+	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
+	using A;
 
 	/// <summary>
 	/// Wraps a platform CookieContainer held in ProxiedObject.
@@ -7,7 +10,18 @@ namespace IxdaRen.System.Net {
 	public class CookieContainer : IProxyObject, IProxyMarker {
 		internal object ProxiedObject;
 
-		internal CookieContainer() {
+		public CookieContainer() {
+			object[] array = null;
+			try
+			{
+				this.ProxiedObject = ReflectionCache.Constructors[44].Invoke(array);
+			}
+			catch (TargetInvocationException ex)
+			{
+				Exception innerException = ex.InnerException;
+				ExceptionHelper.Handle(innerException);
+				throw innerException;
+			}
 		}
 
 		void IProxyObject.SetProxiedObject(object proxiedObject) {

@@ -1,5 +1,8 @@
 namespace IxdaRen.System.Net.NetworkInformation {
 	using IxdaRen.GoodOldSockets.Internal;
+	using A;
+	using global::System;
+	using global::System.Reflection;
 
 	/// <summary>
 	/// Wraps a platform IPAddressInformation held in ProxiedObject.
@@ -16,6 +19,32 @@ namespace IxdaRen.System.Net.NetworkInformation {
 
 		object IProxyObject.GetProxiedObject() {
 			return this.ProxiedObject;
+		}
+
+		public virtual IPAddress Address
+		{
+			get
+			{
+				object[] array = null;
+				object obj;
+				try
+				{
+					obj = ((MethodBase)ReflectionCache.Methods[693]).Invoke(this.ProxiedObject, array);
+				}
+				catch (TargetInvocationException ex)
+				{
+					Exception innerException = ex.InnerException;
+					ExceptionHelper.Handle(innerException);
+					throw innerException;
+				}
+				if (obj != null)
+				{
+					IPAddress ipaddress = new IPAddress();
+					ipaddress.ProxiedObject = obj;
+					return ipaddress;
+				}
+				return null;
+			}
 		}
 	}
 }

@@ -72,6 +72,24 @@ namespace IxdaRen.System.Net.Tests
         }
 
         [Fact]
+        public void ACookieContainerKeepsTheSessionAcrossRequests()
+        {
+            using (var server = new LocalHttpServer())
+            {
+                var login = (HttpWebRequest)WebRequest.Create(server.Url + "login");
+                login.CookieContainer = new CookieContainer();
+                login.GetResponse().Close();
+                Assert.Null(server.Cookie);
+                var next = (HttpWebRequest)WebRequest.Create(server.Url + "next");
+                next.CookieContainer = login.CookieContainer;
+                next.GetResponse().Close();
+                Assert.Equal("session=42", server.Cookie);
+                WebRequest.Create(server.Url + "next").GetResponse().Close();
+                Assert.Null(server.Cookie);
+            }
+        }
+
+        [Fact]
         public void StaticDefaultsReadBackWhatWasSet()
         {
             var errorLength = HttpWebRequest.DefaultMaximumErrorResponseLength;

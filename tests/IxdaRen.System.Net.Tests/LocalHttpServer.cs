@@ -8,14 +8,15 @@ namespace IxdaRen.System.Net.Tests
 {
     /// <summary>
     /// An HTTP server on 127.0.0.1 at a port the system chose. It answers "/missing" with 404 and
-    /// any other path with "hello" as text/plain, and keeps what the last request carried.
+    /// any other path with "hello" as text/plain, sets a cookie on "/login", and keeps what the
+    /// last request carried.
     /// </summary>
     internal sealed class LocalHttpServer : IDisposable
     {
         internal const string Body = "hello";
         readonly Listener listener = new Listener();
         internal readonly string Url;
-        internal string Method, UserAgent, Range, RequestBody;
+        internal string Method, UserAgent, Range, RequestBody, Cookie;
 
         internal LocalHttpServer()
         {
@@ -46,11 +47,14 @@ namespace IxdaRen.System.Net.Tests
                 Method = request.HttpMethod;
                 UserAgent = request.UserAgent;
                 Range = request.Headers["Range"];
+                Cookie = request.Headers["Cookie"];
                 using (var reader = new StreamReader(request.InputStream))
                     RequestBody = reader.ReadToEnd();
                 var response = context.Response;
                 response.StatusCode = request.Url.AbsolutePath == "/missing" ? 404 : 200;
                 response.ContentType = "text/plain";
+                if (request.Url.AbsolutePath == "/login")
+                    response.Headers.Add("Set-Cookie", "session=42; Path=/");
                 var bytes = Encoding.ASCII.GetBytes(Body);
                 response.ContentLength64 = bytes.Length;
                 response.OutputStream.Write(bytes, 0, bytes.Length);

@@ -4,6 +4,10 @@ using System.Threading;
 using IxdaRen.System.Net.Sockets;
 using Xunit;
 
+// The test classes run one after another: between Mono's double close of a duplicated socket's
+// descriptor (see SocketTests) another class's new socket could otherwise take the number.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace IxdaRen.System.Net.Tests
 {
     /// <summary>Sockets on 127.0.0.1 with ports chosen by the system.</summary>

@@ -16,7 +16,7 @@ namespace IxdaRen.System.Net.Tests
             var interfaces = NetworkInterface.GetAllNetworkInterfaces();
             var platform = Platform.NetworkInterface.GetAllNetworkInterfaces();
             Assert.Equal(platform.Length, interfaces.Length);
-            var loopbackMasks = 0;
+            var loopbackFound = false;
             for (var i = 0; i < interfaces.Length; i++)
             {
                 var addresses = interfaces[i].GetIPProperties().UnicastAddresses;
@@ -24,6 +24,8 @@ namespace IxdaRen.System.Net.Tests
                 Assert.Equal(expected.Length, addresses.Count);
                 Assert.True(addresses.IsReadOnly);
                 Assert.Equal(expected, addresses.Select(a => a.IPv4Mask.ToString()).ToArray());
+                var expectedAddresses = platform[i].GetIPProperties().UnicastAddresses.Select(a => a.Address.ToString()).ToArray();
+                Assert.Equal(expectedAddresses, addresses.Select(a => a.Address.ToString()).ToArray());
                 Assert.Equal(expected, Enumerable.Range(0, addresses.Count).Select(k => addresses[k].IPv4Mask.ToString()).ToArray());
                 var copy = new UnicastIPAddressInformation[addresses.Count + 1];
                 addresses.CopyTo(copy, 1);
@@ -37,9 +39,9 @@ namespace IxdaRen.System.Net.Tests
                 var found = addresses.Contains(addresses[0]);
                 Assert.True(found);
                 if (platform[i].NetworkInterfaceType == Platform.NetworkInterfaceType.Loopback)
-                    loopbackMasks += expected.Count(m => m == "255.0.0.0");
+                    loopbackFound |= addresses.Any(a => a.Address.ToString() == "127.0.0.1" && a.IPv4Mask.ToString() == "255.0.0.0");
             }
-            Assert.True(loopbackMasks > 0);
+            Assert.True(loopbackFound);
         }
 
         [Fact]

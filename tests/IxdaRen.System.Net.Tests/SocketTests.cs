@@ -211,6 +211,11 @@ namespace IxdaRen.System.Net.Tests
             var duplicate = new Socket(information);
             duplicate.ReceiveTimeout = 5000;
             Assert.Equal(Hello, Loopback.ReceiveExactly(duplicate, 5));
+            // A Mono 6.8 fault: DuplicateAndClose drops the old handle unclosed, and its finalizer
+            // later closes the descriptor number, whichever socket holds it by then. It is run here,
+            // while the duplicate still holds it, so that no later socket is hit.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             duplicate.Close();
             client.Close();
         }
