@@ -207,13 +207,17 @@ namespace IxdaRen.System.Net.Tests
                 Assert.Equal(5, BitConverter.ToInt32(outValue, 0));
             }
 
+            // A Mono 6.8 fault: DuplicateAndClose drops the old handle unclosed, and its finalizer
+            // closes the descriptor number that the duplicate takes, whichever socket holds it by
+            // then. The finalizer thread is held until the duplicate has received; the stray
+            // finalizer is then run while the duplicate still holds the number, so that no later
+            // socket is hit, and the duplicate is closed straight after.
+            var hold = FinalizerHold.Start();
             var information = server.DuplicateAndClose(Process.GetCurrentProcess().Id);
             var duplicate = new Socket(information);
             duplicate.ReceiveTimeout = 5000;
             Assert.Equal(Hello, Loopback.ReceiveExactly(duplicate, 5));
-            // A Mono 6.8 fault: DuplicateAndClose drops the old handle unclosed, and its finalizer
-            // later closes the descriptor number, whichever socket holds it by then. It is run here,
-            // while the duplicate still holds it, so that no later socket is hit.
+            hold.Set();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             duplicate.Close();
