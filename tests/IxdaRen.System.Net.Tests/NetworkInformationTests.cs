@@ -20,11 +20,12 @@ namespace IxdaRen.System.Net.Tests
             for (var i = 0; i < interfaces.Length; i++)
             {
                 var addresses = interfaces[i].GetIPProperties().UnicastAddresses;
-                var expected = platform[i].GetIPProperties().UnicastAddresses.Select(a => a.IPv4Mask.ToString()).ToArray();
+                var platformAddresses = platform[i].GetIPProperties().UnicastAddresses;
+                var expected = platformAddresses.Select(a => a.IPv4Mask.ToString()).ToArray();
                 Assert.Equal(expected.Length, addresses.Count);
                 Assert.True(addresses.IsReadOnly);
                 Assert.Equal(expected, addresses.Select(a => a.IPv4Mask.ToString()).ToArray());
-                var expectedAddresses = platform[i].GetIPProperties().UnicastAddresses.Select(a => a.Address.ToString()).ToArray();
+                var expectedAddresses = platformAddresses.Select(a => a.Address.ToString()).ToArray();
                 Assert.Equal(expectedAddresses, addresses.Select(a => a.Address.ToString()).ToArray());
                 Assert.Equal(expected, Enumerable.Range(0, addresses.Count).Select(k => addresses[k].IPv4Mask.ToString()).ToArray());
                 var copy = new UnicastIPAddressInformation[addresses.Count + 1];
