@@ -63,8 +63,8 @@ namespace A {
 
         /// <summary>
         /// Static platform members bound once as typed delegates, so calls skip MethodInfo.Invoke.
-        /// Each field stays null if its type did not resolve. It is also null when CreateDelegate
-        /// cannot bind, because throwOnBindFailure is false. Callers must check for null.
+        /// Each field stays null if its type or member did not resolve. It is also null when
+        /// CreateDelegate cannot bind, because throwOnBindFailure is false. Callers must check for null.
         /// </summary>
         internal static Action<IList, IList, IList, int> SocketSelect;
         internal static Func<bool> SocketSupportsIPv4;
@@ -187,6 +187,14 @@ namespace A {
         /// </summary>
         private static bool HaveSameName(Type first, Type second) {
               return (first.Namespace == second.Namespace) && (first.Name == second.Name);
+        }
+
+        /// <summary>
+        /// Delegate.CreateDelegate throws on a null method whatever throwOnBindFailure says, so a
+        /// static member missing on the runtime leaves its delegate null here instead.
+        /// </summary>
+        private static Delegate CreateDelegateOrNull(Type type, MethodInfo method, bool throwOnBindFailure) {
+              return (method == null) ? null : Delegate.CreateDelegate(type, method, throwOnBindFailure);
         }
    
         private static MethodInfo FindMethodByParameterTypeNames(this Type type, string methodName, Type[] parameterTypes) {
@@ -515,7 +523,7 @@ namespace A {
 					// Select is static. The delegate is bound with no target, using the overload
 					// that returns null on a signature mismatch.
 					Methods[52] = Types[6].GetMethod("Select", new Type[]{typeof(IList), typeof(IList), typeof(IList), typeof(int)});
-					SocketSelect = (Action<IList, IList, IList, int>) Delegate.CreateDelegate(typeof(Action<IList, IList, IList, int>), Methods[52], false);
+					SocketSelect = (Action<IList, IList, IList, int>) CreateDelegateOrNull(typeof(Action<IList, IList, IList, int>), Methods[52], false);
 					Methods[53] = Types[6].GetMethod("get_Available", EmptyTypes);
 					Methods[54] = Types[6].GetMethod("get_DontFragment", EmptyTypes);
 					Methods[55] = Types[6].GetMethod("set_DontFragment", new Type[]{typeof(bool)});
@@ -630,11 +638,11 @@ namespace A {
 					Methods[156] = Types[6].GetMethod("SetSocketOption", new Type[]{EnumTypes[9], EnumTypes[10], typeof(object)});
 					Methods[157] = Types[6].GetMethod("SetSocketOption", new Type[]{EnumTypes[9], EnumTypes[10], typeof(bool)});
 					Methods[158] = Types[6].GetMethod("get_SupportsIPv4", EmptyTypes);
-					SocketSupportsIPv4 = (Func<bool>) Delegate.CreateDelegate(typeof(Func<bool>), Methods[158], false);
+					SocketSupportsIPv4 = (Func<bool>) CreateDelegateOrNull(typeof(Func<bool>), Methods[158], false);
 					Methods[159] = Types[6].GetMethod("get_SupportsIPv6", EmptyTypes);
-					SocketSupportsIPv6 = (Func<bool>) Delegate.CreateDelegate(typeof(Func<bool>), Methods[159], false);
+					SocketSupportsIPv6 = (Func<bool>) CreateDelegateOrNull(typeof(Func<bool>), Methods[159], false);
 					Methods[160] = Types[6].GetMethod("get_OSSupportsIPv6", EmptyTypes);
-					SocketOSSupportsIPv6 = (Func<bool>) Delegate.CreateDelegate(typeof(Func<bool>), Methods[160], false);
+					SocketOSSupportsIPv6 = (Func<bool>) CreateDelegateOrNull(typeof(Func<bool>), Methods[160], false);
 					Methods[161] = Types[6].GetMethod("get_AddressFamily", EmptyTypes);
 					Methods[162] = Types[6].GetMethod("get_Blocking", EmptyTypes);
 					Methods[163] = Types[6].GetMethod("set_Blocking", new Type[]{typeof(bool)});
@@ -847,17 +855,17 @@ namespace A {
 					// or long argument. Each binds to a Func of the same in and out type. For
 					// example, with short the delegate is Func<short, short>.
 					Methods[324] = Types[16].GetMethod("HostToNetworkOrder", new Type[]{typeof(short)});
-					HostToNetworkOrderInt16 = (Func<short, short>) Delegate.CreateDelegate(typeof(Func<short, short>), Methods[324], false);
+					HostToNetworkOrderInt16 = (Func<short, short>) CreateDelegateOrNull(typeof(Func<short, short>), Methods[324], false);
 					Methods[325] = Types[16].GetMethod("HostToNetworkOrder", new Type[]{typeof(int)});
-					HostToNetworkOrderInt32 = (Func<int, int>) Delegate.CreateDelegate(typeof(Func<int, int>), Methods[325], false);
+					HostToNetworkOrderInt32 = (Func<int, int>) CreateDelegateOrNull(typeof(Func<int, int>), Methods[325], false);
 					Methods[326] = Types[16].GetMethod("HostToNetworkOrder", new Type[]{typeof(long)});
-					HostToNetworkOrderInt64 = (Func<long, long>) Delegate.CreateDelegate(typeof(Func<long, long>), Methods[326], false);
+					HostToNetworkOrderInt64 = (Func<long, long>) CreateDelegateOrNull(typeof(Func<long, long>), Methods[326], false);
 					Methods[327] = Types[16].GetMethod("NetworkToHostOrder", new Type[]{typeof(short)});
-					NetworkToHostOrderInt16 = (Func<short, short>) Delegate.CreateDelegate(typeof(Func<short, short>), Methods[327], false);
+					NetworkToHostOrderInt16 = (Func<short, short>) CreateDelegateOrNull(typeof(Func<short, short>), Methods[327], false);
 					Methods[328] = Types[16].GetMethod("NetworkToHostOrder", new Type[]{typeof(int)});
-					NetworkToHostOrderInt32 = (Func<int, int>) Delegate.CreateDelegate(typeof(Func<int, int>), Methods[328], false);
+					NetworkToHostOrderInt32 = (Func<int, int>) CreateDelegateOrNull(typeof(Func<int, int>), Methods[328], false);
 					Methods[329] = Types[16].GetMethod("NetworkToHostOrder", new Type[]{typeof(long)});
-					NetworkToHostOrderInt64 = (Func<long, long>) Delegate.CreateDelegate(typeof(Func<long, long>), Methods[329], false);
+					NetworkToHostOrderInt64 = (Func<long, long>) CreateDelegateOrNull(typeof(Func<long, long>), Methods[329], false);
 					Methods[330] = Types[16].GetMethod("Parse", new Type[]{typeof(string)});
 					Methods[331] = Types[16].GetMethod("TryParse", new Type[]{typeof(string), Types[16].MakeByRefType()});
 					Methods[332] = Types[16].GetMethod("get_Address", EmptyTypes);
@@ -881,13 +889,13 @@ namespace A {
 					// The Begin methods are static and share one signature shape, string plus
 					// AsyncCallback plus state. That lets them share a single Func type.
 					Methods[345] = Types[17].GetMethod("BeginGetHostByName", new Type[]{typeof(string), typeof(AsyncCallback), typeof(object)});
-					DnsBeginGetHostByName = (Func<string, AsyncCallback, object, IAsyncResult>) Delegate.CreateDelegate(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[345], false);
+					DnsBeginGetHostByName = (Func<string, AsyncCallback, object, IAsyncResult>) CreateDelegateOrNull(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[345], false);
 					Methods[346] = Types[17].GetMethod("BeginResolve", new Type[]{typeof(string), typeof(AsyncCallback), typeof(object)});
-					DnsBeginResolve = (Func<string, AsyncCallback, object, IAsyncResult>) Delegate.CreateDelegate(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[346], false);
+					DnsBeginResolve = (Func<string, AsyncCallback, object, IAsyncResult>) CreateDelegateOrNull(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[346], false);
 					Methods[347] = Types[17].GetMethod("BeginGetHostAddresses", new Type[]{typeof(string), typeof(AsyncCallback), typeof(object)});
-					DnsBeginGetHostAddresses = (Func<string, AsyncCallback, object, IAsyncResult>) Delegate.CreateDelegate(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[347], false);
+					DnsBeginGetHostAddresses = (Func<string, AsyncCallback, object, IAsyncResult>) CreateDelegateOrNull(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[347], false);
 					Methods[348] = Types[17].GetMethod("BeginGetHostEntry", new Type[]{typeof(string), typeof(AsyncCallback), typeof(object)});
-					DnsBeginGetHostEntry = (Func<string, AsyncCallback, object, IAsyncResult>) Delegate.CreateDelegate(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[348], false);
+					DnsBeginGetHostEntry = (Func<string, AsyncCallback, object, IAsyncResult>) CreateDelegateOrNull(typeof(Func<string, AsyncCallback, object, IAsyncResult>), Methods[348], false);
 					// The IPAddress overload of BeginGetHostEntry gets no delegate, because its
 					// parameter type is only known through reflection.
 					Methods[349] = Types[17].GetMethod("BeginGetHostEntry", new Type[]{Types[16], typeof(AsyncCallback), typeof(object)});
@@ -902,7 +910,7 @@ namespace A {
 					Methods[358] = Types[17].GetMethod("GetHostAddresses", new Type[]{typeof(string)});
 					Methods[359] = Types[17].GetMethod("GetHostByName", new Type[]{typeof(string)});
 					Methods[360] = Types[17].GetMethod("GetHostName", EmptyTypes);
-					DnsGetHostName = (Func<string>) Delegate.CreateDelegate(typeof(Func<string>), Methods[360], false);
+					DnsGetHostName = (Func<string>) CreateDelegateOrNull(typeof(Func<string>), Methods[360], false);
 					Methods[361] = Types[17].GetMethod("Resolve", new Type[]{typeof(string)});
 				}
 
@@ -925,9 +933,9 @@ namespace A {
 					// DefaultCachePolicy and DefaultWebProxy are static properties. Their getters
 					// and setters are bound as Func and Action so they can be read and written
 					// without an instance.
-					WebRequestGetDefaultCachePolicy = (Func<System.Net.Cache.RequestCachePolicy>) Delegate.CreateDelegate(typeof(Func<System.Net.Cache.RequestCachePolicy>), Methods[374], false);
+					WebRequestGetDefaultCachePolicy = (Func<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Func<System.Net.Cache.RequestCachePolicy>), Methods[374], false);
 					Methods[375] = Types[18].GetMethod("set_DefaultCachePolicy", new Type[]{typeof(System.Net.Cache.RequestCachePolicy)});
-					WebRequestSetDefaultCachePolicy = (Action<System.Net.Cache.RequestCachePolicy>) Delegate.CreateDelegate(typeof(Action<System.Net.Cache.RequestCachePolicy>), Methods[375], false);
+					WebRequestSetDefaultCachePolicy = (Action<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Action<System.Net.Cache.RequestCachePolicy>), Methods[375], false);
 					Methods[376] = Types[18].GetMethod("get_Headers", EmptyTypes);
 					Methods[377] = Types[18].GetMethod("set_Headers", new Type[]{Types[24]});
 					Methods[378] = Types[18].GetMethod("get_Method", EmptyTypes);
@@ -942,9 +950,9 @@ namespace A {
 					Methods[387] = Types[18].GetMethod("get_UseDefaultCredentials", EmptyTypes);
 					Methods[388] = Types[18].GetMethod("set_UseDefaultCredentials", new Type[]{typeof(bool)});
 					Methods[389] = Types[18].GetMethod("get_DefaultWebProxy", EmptyTypes);
-					WebRequestGetDefaultWebProxy = (Func<System.Net.IWebProxy>) Delegate.CreateDelegate(typeof(Func<System.Net.IWebProxy>), Methods[389], false);
+					WebRequestGetDefaultWebProxy = (Func<System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Func<System.Net.IWebProxy>), Methods[389], false);
 					Methods[390] = Types[18].GetMethod("set_DefaultWebProxy", new Type[]{typeof(System.Net.IWebProxy)});
-					WebRequestSetDefaultWebProxy = (Action<System.Net.IWebProxy>) Delegate.CreateDelegate(typeof(Action<System.Net.IWebProxy>), Methods[390], false);
+					WebRequestSetDefaultWebProxy = (Action<System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Action<System.Net.IWebProxy>), Methods[390], false);
 					Methods[391] = Types[18].GetMethod("Abort", EmptyTypes);
 					Methods[392] = Types[18].GetMethod("BeginGetRequestStream", new Type[]{typeof(AsyncCallback), typeof(object)});
 					Methods[393] = Types[18].GetMethod("BeginGetResponse", new Type[]{typeof(AsyncCallback), typeof(object)});
@@ -956,11 +964,11 @@ namespace A {
 					Methods[399] = Types[18].GetMethod("GetRequestStream", EmptyTypes);
 					Methods[400] = Types[18].GetMethod("GetResponse", EmptyTypes);
 					Methods[401] = Types[18].GetMethod("GetSystemWebProxy", EmptyTypes);
-					WebRequestGetSystemWebProxy = (Func<System.Net.IWebProxy>) Delegate.CreateDelegate(typeof(Func<System.Net.IWebProxy>), Methods[401], false);
+					WebRequestGetSystemWebProxy = (Func<System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Func<System.Net.IWebProxy>), Methods[401], false);
 					Methods[402] = Types[18].GetMethod("GetObjectData", new Type[]{typeof(SerializationInfo), typeof(StreamingContext)});
 					// RegisterPrefix returns bool, so it binds to Func rather than Action.
 					Methods[403] = Types[18].GetMethod("RegisterPrefix", new Type[]{typeof(string), typeof(System.Net.IWebRequestCreate)});
-					WebRequestRegisterPrefix = (Func<string, System.Net.IWebRequestCreate, bool>) Delegate.CreateDelegate(typeof(Func<string, System.Net.IWebRequestCreate, bool>), Methods[403], false);
+					WebRequestRegisterPrefix = (Func<string, System.Net.IWebRequestCreate, bool>) CreateDelegateOrNull(typeof(Func<string, System.Net.IWebRequestCreate, bool>), Methods[403], false);
 				}
 
 				
@@ -1030,13 +1038,13 @@ namespace A {
 					Methods[457] = Types[21].GetMethod("get_Credentials", EmptyTypes);
 					Methods[458] = Types[21].GetMethod("set_Credentials", new Type[]{typeof(System.Net.ICredentials)});
 					Methods[459] = Types[21].GetMethod("get_DefaultCachePolicy", EmptyTypes);
-					HttpWebRequestGetDefaultCachePolicy = (Func<System.Net.Cache.RequestCachePolicy>) Delegate.CreateDelegate(typeof(Func<System.Net.Cache.RequestCachePolicy>), Methods[459], false);
+					HttpWebRequestGetDefaultCachePolicy = (Func<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Func<System.Net.Cache.RequestCachePolicy>), Methods[459], false);
 					Methods[460] = Types[21].GetMethod("set_DefaultCachePolicy", new Type[]{typeof(System.Net.Cache.RequestCachePolicy)});
-					HttpWebRequestSetDefaultCachePolicy = (Action<System.Net.Cache.RequestCachePolicy>) Delegate.CreateDelegate(typeof(Action<System.Net.Cache.RequestCachePolicy>), Methods[460], false);
+					HttpWebRequestSetDefaultCachePolicy = (Action<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Action<System.Net.Cache.RequestCachePolicy>), Methods[460], false);
 					Methods[461] = Types[21].GetMethod("get_DefaultMaximumErrorResponseLength", EmptyTypes);
-					HttpWebRequestGetDefaultMaximumErrorResponseLength = (Func<int>) Delegate.CreateDelegate(typeof(Func<int>), Methods[461], false);
+					HttpWebRequestGetDefaultMaximumErrorResponseLength = (Func<int>) CreateDelegateOrNull(typeof(Func<int>), Methods[461], false);
 					Methods[462] = Types[21].GetMethod("set_DefaultMaximumErrorResponseLength", new Type[]{typeof(int)});
-					HttpWebRequestSetDefaultMaximumErrorResponseLength = (Action<int>) Delegate.CreateDelegate(typeof(Action<int>), Methods[462], false);
+					HttpWebRequestSetDefaultMaximumErrorResponseLength = (Action<int>) CreateDelegateOrNull(typeof(Action<int>), Methods[462], false);
 					Methods[463] = Types[21].GetMethod("get_Expect", EmptyTypes);
 					Methods[464] = Types[21].GetMethod("set_Expect", new Type[]{typeof(string)});
 					Methods[465] = Types[21].GetMethod("get_HaveResponse", EmptyTypes);
@@ -1051,9 +1059,9 @@ namespace A {
 					Methods[474] = Types[21].GetMethod("get_MaximumResponseHeadersLength", EmptyTypes);
 					Methods[475] = Types[21].GetMethod("set_MaximumResponseHeadersLength", new Type[]{typeof(int)});
 					Methods[476] = Types[21].GetMethod("get_DefaultMaximumResponseHeadersLength", EmptyTypes);
-					HttpWebRequestGetDefaultMaximumResponseHeadersLength = (Func<int>) Delegate.CreateDelegate(typeof(Func<int>), Methods[476], false);
+					HttpWebRequestGetDefaultMaximumResponseHeadersLength = (Func<int>) CreateDelegateOrNull(typeof(Func<int>), Methods[476], false);
 					Methods[477] = Types[21].GetMethod("set_DefaultMaximumResponseHeadersLength", new Type[]{typeof(int)});
-					HttpWebRequestSetDefaultMaximumResponseHeadersLength = (Action<int>) Delegate.CreateDelegate(typeof(Action<int>), Methods[477], false);
+					HttpWebRequestSetDefaultMaximumResponseHeadersLength = (Action<int>) CreateDelegateOrNull(typeof(Action<int>), Methods[477], false);
 					Methods[478] = Types[21].GetMethod("get_ReadWriteTimeout", EmptyTypes);
 					Methods[479] = Types[21].GetMethod("set_ReadWriteTimeout", new Type[]{typeof(int)});
 					Methods[480] = Types[21].GetMethod("get_MediaType", EmptyTypes);
@@ -1141,9 +1149,9 @@ namespace A {
 					Methods[546] = Types[24].GetMethod("IsRestricted", new Type[]{typeof(string)});
 					// The one- and two-argument IsRestricted overloads are static. They are bound
 					// to separate fields because they differ in arity.
-					WebHeaderCollectionIsRestricted = (Func<string, bool>) Delegate.CreateDelegate(typeof(Func<string, bool>), Methods[546], false);
+					WebHeaderCollectionIsRestricted = (Func<string, bool>) CreateDelegateOrNull(typeof(Func<string, bool>), Methods[546], false);
 					Methods[547] = Types[24].GetMethod("IsRestricted", new Type[]{typeof(string), typeof(bool)});
-					WebHeaderCollectionIsRestrictedResponse = (Func<string, bool, bool>) Delegate.CreateDelegate(typeof(Func<string, bool, bool>), Methods[547], false);
+					WebHeaderCollectionIsRestrictedResponse = (Func<string, bool, bool>) CreateDelegateOrNull(typeof(Func<string, bool, bool>), Methods[547], false);
 					Methods[548] = Types[24].GetMethod("OnDeserialization", new Type[]{typeof(object)});
 					Methods[549] = Types[24].GetMethod("Remove", new Type[]{typeof(string)});
 					Methods[550] = Types[24].GetMethod("Set", new Type[]{typeof(string), typeof(string)});
@@ -1209,9 +1217,9 @@ namespace A {
 					Methods[598] = Types[27].GetMethod("GetIsNetworkAvailable", EmptyTypes);
 					// NetworkInterface has no public constructor, so instances only come from
 					// GetAllNetworkInterfaces. The static members are bound directly.
-					NetworkInterfaceGetIsNetworkAvailable = (Func<bool>) Delegate.CreateDelegate(typeof(Func<bool>), Methods[598], false);
+					NetworkInterfaceGetIsNetworkAvailable = (Func<bool>) CreateDelegateOrNull(typeof(Func<bool>), Methods[598], false);
 					Methods[599] = Types[27].GetMethod("get_LoopbackInterfaceIndex", EmptyTypes);
-					NetworkInterfaceGetLoopbackInterfaceIndex = (Func<int>) Delegate.CreateDelegate(typeof(Func<int>), Methods[599], false);
+					NetworkInterfaceGetLoopbackInterfaceIndex = (Func<int>) CreateDelegateOrNull(typeof(Func<int>), Methods[599], false);
 					Methods[600] = Types[27].GetMethod("GetIPProperties", EmptyTypes);
 					Methods[601] = Types[27].GetMethod("GetIPv4Statistics", EmptyTypes);
 					Methods[602] = Types[27].GetMethod("GetPhysicalAddress", EmptyTypes);
