@@ -2,7 +2,6 @@ namespace IxdaRen.System.Net {
 	using global::System;
 	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
-	using A;
 
 	/// <summary>
 	/// Wraps a platform IPEndPoint. ProxiedObject is not declared here; it comes from EndPoint.

@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using IxdaRen.GoodOldSockets;
 using IxdaRen.GoodOldSockets.Internal;
-using A;
 using System.Runtime.Serialization;
 
 namespace IxdaRen.System.Net  {

@@ -7,7 +7,6 @@ namespace IxdaRen.System.Net {
 	using global::System.Runtime.Serialization;
 	using global::System.Net;
  	using IxdaRen.GoodOldSockets.Internal;
- 	using A;
 
 	/// <summary>
 	/// Derives from InvalidOperationException so it can be thrown and caught as an exception. The

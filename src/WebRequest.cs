@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Net;
 using IxdaRen.GoodOldSockets.Internal;
-using A;
 
 namespace IxdaRen.System.Net
 {

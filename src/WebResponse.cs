@@ -9,7 +9,6 @@ using IxdaRen.GoodOldSockets;
 using IxdaRen.GoodOldSockets.Internal;
 using IxdaRen.System.Net.Sockets;
 using IxdaRen.System.Net.NetworkInformation;
-using A;
 
 namespace IxdaRen.System.Net
 {

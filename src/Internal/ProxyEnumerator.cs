@@ -2,7 +2,6 @@ namespace IxdaRen.GoodOldSockets.Internal {
 	using global::System;
 	using global::System.Collections;
 	using global::System.Collections.Generic;
-	using A;
 
 	/// <summary>
 	/// Walks a platform enumerator and hands out each platform item in a new wrapper of type T,

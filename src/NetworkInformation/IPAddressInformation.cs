@@ -1,6 +1,5 @@
 namespace IxdaRen.System.Net.NetworkInformation {
 	using IxdaRen.GoodOldSockets.Internal;
-	using A;
 	using global::System;
 	using global::System.Reflection;
 

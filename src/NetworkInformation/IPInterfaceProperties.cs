@@ -2,7 +2,6 @@ namespace IxdaRen.System.Net.NetworkInformation {
 	using global::System;
 	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
-	using A;
 
 	/// <summary>
 	/// Wraps a platform IPInterfaceProperties held in ProxiedObject.

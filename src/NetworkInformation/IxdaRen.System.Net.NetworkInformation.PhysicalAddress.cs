@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using IxdaRen.GoodOldSockets.Internal;
-using A;
 
 namespace IxdaRen.System.Net.NetworkInformation {
 	/// <summary>

@@ -4,7 +4,6 @@ namespace IxdaRen.System.Net.NetworkInformation {
 	using global::System.Collections.Generic;
 	using global::System.Reflection;
   	using IxdaRen.GoodOldSockets.Internal;
-  	using A;
 
 	/// <summary>
 	/// Wraps a platform collection of unicast address entries. Items are wrapped on the way out and

@@ -2,7 +2,6 @@ namespace IxdaRen.System.Net.Sockets {
 	using global::System;
 	using global::System.Reflection;
 	using IxdaRen.GoodOldSockets.Internal;
-	using A;
 
 	/// <summary>
 	/// Wraps a platform LingerOption held in ProxiedObject.

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using IxdaRen.GoodOldSockets.Internal;
 using IxdaRen.System.Net;
-using A;
 
 namespace IxdaRen.System.Net.Sockets
 {

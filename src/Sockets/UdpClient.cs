@@ -3,7 +3,6 @@ namespace IxdaRen.System.Net.Sockets {
 	using global::System.Reflection;
 	using IxdaRen.System.Net.NetworkInformation;
 	using IxdaRen.GoodOldSockets.Internal;
-	using A;
 	
 	/// <summary>
 	/// Wraps a platform UdpClient held in ProxiedObject. Every member looks up its constructor or

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using IxdaRen.GoodOldSockets.Internal;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
@@ -11,7 +10,7 @@ using IxdaRen.System.Net.Sockets;
 using UnityEngine;
 
 
-namespace A {
+namespace IxdaRen.GoodOldSockets.Internal {
     /// <summary>
     /// Caches reflection handles for the platform networking types, looked up by assembly-qualified
     /// name, so wrappers can call them without a compile-time reference. Every slot in Types,
@@ -81,14 +80,14 @@ namespace A {
         internal static Func<string, AsyncCallback, object, IAsyncResult> DnsBeginGetHostAddresses;
         internal static Func<string, AsyncCallback, object, IAsyncResult> DnsBeginGetHostEntry;
         internal static Func<string> DnsGetHostName;
-        internal static Func<System.Net.Cache.RequestCachePolicy> WebRequestGetDefaultCachePolicy;
-        internal static Action<System.Net.Cache.RequestCachePolicy> WebRequestSetDefaultCachePolicy;
-        internal static Func<System.Net.IWebProxy> WebRequestGetDefaultWebProxy;
-        internal static Action<System.Net.IWebProxy> WebRequestSetDefaultWebProxy;
-        internal static Func<System.Net.IWebProxy> WebRequestGetSystemWebProxy;
-        internal static Func<string, System.Net.IWebRequestCreate, bool> WebRequestRegisterPrefix;
-        internal static Func<System.Net.Cache.RequestCachePolicy> HttpWebRequestGetDefaultCachePolicy;
-        internal static Action<System.Net.Cache.RequestCachePolicy> HttpWebRequestSetDefaultCachePolicy;
+        internal static Func<global::System.Net.Cache.RequestCachePolicy> WebRequestGetDefaultCachePolicy;
+        internal static Action<global::System.Net.Cache.RequestCachePolicy> WebRequestSetDefaultCachePolicy;
+        internal static Func<global::System.Net.IWebProxy> WebRequestGetDefaultWebProxy;
+        internal static Action<global::System.Net.IWebProxy> WebRequestSetDefaultWebProxy;
+        internal static Func<global::System.Net.IWebProxy> WebRequestGetSystemWebProxy;
+        internal static Func<string, global::System.Net.IWebRequestCreate, bool> WebRequestRegisterPrefix;
+        internal static Func<global::System.Net.Cache.RequestCachePolicy> HttpWebRequestGetDefaultCachePolicy;
+        internal static Action<global::System.Net.Cache.RequestCachePolicy> HttpWebRequestSetDefaultCachePolicy;
         internal static Func<int> HttpWebRequestGetDefaultMaximumErrorResponseLength;
         internal static Action<int> HttpWebRequestSetDefaultMaximumErrorResponseLength;
         internal static Func<int> HttpWebRequestGetDefaultMaximumResponseHeadersLength;
@@ -918,9 +917,9 @@ namespace A {
 				if (Types[18] != null)
 				{
 					Methods[362] = Types[18].GetMethod("get_AuthenticationLevel", EmptyTypes);
-					Methods[363] = Types[18].GetMethod("set_AuthenticationLevel", new Type[]{typeof(System.Net.Security.AuthenticationLevel)});
+					Methods[363] = Types[18].GetMethod("set_AuthenticationLevel", new Type[]{typeof(global::System.Net.Security.AuthenticationLevel)});
 					Methods[364] = Types[18].GetMethod("get_CachePolicy", EmptyTypes);
-					Methods[365] = Types[18].GetMethod("set_CachePolicy", new Type[]{typeof(System.Net.Cache.RequestCachePolicy)});
+					Methods[365] = Types[18].GetMethod("set_CachePolicy", new Type[]{typeof(global::System.Net.Cache.RequestCachePolicy)});
 					Methods[366] = Types[18].GetMethod("get_ConnectionGroupName", EmptyTypes);
 					Methods[367] = Types[18].GetMethod("set_ConnectionGroupName", new Type[]{typeof(string)});
 					Methods[368] = Types[18].GetMethod("get_ContentLength", EmptyTypes);
@@ -928,14 +927,14 @@ namespace A {
 					Methods[370] = Types[18].GetMethod("get_ContentType", EmptyTypes);
 					Methods[371] = Types[18].GetMethod("set_ContentType", new Type[]{typeof(string)});
 					Methods[372] = Types[18].GetMethod("get_Credentials", EmptyTypes);
-					Methods[373] = Types[18].GetMethod("set_Credentials", new Type[]{typeof(System.Net.ICredentials)});
+					Methods[373] = Types[18].GetMethod("set_Credentials", new Type[]{typeof(global::System.Net.ICredentials)});
 					Methods[374] = Types[18].GetMethod("get_DefaultCachePolicy", EmptyTypes);
 					// DefaultCachePolicy and DefaultWebProxy are static properties. Their getters
 					// and setters are bound as Func and Action so they can be read and written
 					// without an instance.
-					WebRequestGetDefaultCachePolicy = (Func<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Func<System.Net.Cache.RequestCachePolicy>), Methods[374], false);
-					Methods[375] = Types[18].GetMethod("set_DefaultCachePolicy", new Type[]{typeof(System.Net.Cache.RequestCachePolicy)});
-					WebRequestSetDefaultCachePolicy = (Action<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Action<System.Net.Cache.RequestCachePolicy>), Methods[375], false);
+					WebRequestGetDefaultCachePolicy = (Func<global::System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Func<global::System.Net.Cache.RequestCachePolicy>), Methods[374], false);
+					Methods[375] = Types[18].GetMethod("set_DefaultCachePolicy", new Type[]{typeof(global::System.Net.Cache.RequestCachePolicy)});
+					WebRequestSetDefaultCachePolicy = (Action<global::System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Action<global::System.Net.Cache.RequestCachePolicy>), Methods[375], false);
 					Methods[376] = Types[18].GetMethod("get_Headers", EmptyTypes);
 					Methods[377] = Types[18].GetMethod("set_Headers", new Type[]{Types[24]});
 					Methods[378] = Types[18].GetMethod("get_Method", EmptyTypes);
@@ -943,16 +942,16 @@ namespace A {
 					Methods[380] = Types[18].GetMethod("get_PreAuthenticate", EmptyTypes);
 					Methods[381] = Types[18].GetMethod("set_PreAuthenticate", new Type[]{typeof(bool)});
 					Methods[382] = Types[18].GetMethod("get_Proxy", EmptyTypes);
-					Methods[383] = Types[18].GetMethod("set_Proxy", new Type[]{typeof(System.Net.IWebProxy)});
+					Methods[383] = Types[18].GetMethod("set_Proxy", new Type[]{typeof(global::System.Net.IWebProxy)});
 					Methods[384] = Types[18].GetMethod("get_RequestUri", EmptyTypes);
 					Methods[385] = Types[18].GetMethod("get_Timeout", EmptyTypes);
 					Methods[386] = Types[18].GetMethod("set_Timeout", new Type[]{typeof(int)});
 					Methods[387] = Types[18].GetMethod("get_UseDefaultCredentials", EmptyTypes);
 					Methods[388] = Types[18].GetMethod("set_UseDefaultCredentials", new Type[]{typeof(bool)});
 					Methods[389] = Types[18].GetMethod("get_DefaultWebProxy", EmptyTypes);
-					WebRequestGetDefaultWebProxy = (Func<System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Func<System.Net.IWebProxy>), Methods[389], false);
-					Methods[390] = Types[18].GetMethod("set_DefaultWebProxy", new Type[]{typeof(System.Net.IWebProxy)});
-					WebRequestSetDefaultWebProxy = (Action<System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Action<System.Net.IWebProxy>), Methods[390], false);
+					WebRequestGetDefaultWebProxy = (Func<global::System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Func<global::System.Net.IWebProxy>), Methods[389], false);
+					Methods[390] = Types[18].GetMethod("set_DefaultWebProxy", new Type[]{typeof(global::System.Net.IWebProxy)});
+					WebRequestSetDefaultWebProxy = (Action<global::System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Action<global::System.Net.IWebProxy>), Methods[390], false);
 					Methods[391] = Types[18].GetMethod("Abort", EmptyTypes);
 					Methods[392] = Types[18].GetMethod("BeginGetRequestStream", new Type[]{typeof(AsyncCallback), typeof(object)});
 					Methods[393] = Types[18].GetMethod("BeginGetResponse", new Type[]{typeof(AsyncCallback), typeof(object)});
@@ -964,11 +963,11 @@ namespace A {
 					Methods[399] = Types[18].GetMethod("GetRequestStream", EmptyTypes);
 					Methods[400] = Types[18].GetMethod("GetResponse", EmptyTypes);
 					Methods[401] = Types[18].GetMethod("GetSystemWebProxy", EmptyTypes);
-					WebRequestGetSystemWebProxy = (Func<System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Func<System.Net.IWebProxy>), Methods[401], false);
+					WebRequestGetSystemWebProxy = (Func<global::System.Net.IWebProxy>) CreateDelegateOrNull(typeof(Func<global::System.Net.IWebProxy>), Methods[401], false);
 					Methods[402] = Types[18].GetMethod("GetObjectData", new Type[]{typeof(SerializationInfo), typeof(StreamingContext)});
 					// RegisterPrefix returns bool, so it binds to Func rather than Action.
-					Methods[403] = Types[18].GetMethod("RegisterPrefix", new Type[]{typeof(string), typeof(System.Net.IWebRequestCreate)});
-					WebRequestRegisterPrefix = (Func<string, System.Net.IWebRequestCreate, bool>) CreateDelegateOrNull(typeof(Func<string, System.Net.IWebRequestCreate, bool>), Methods[403], false);
+					Methods[403] = Types[18].GetMethod("RegisterPrefix", new Type[]{typeof(string), typeof(global::System.Net.IWebRequestCreate)});
+					WebRequestRegisterPrefix = (Func<string, global::System.Net.IWebRequestCreate, bool>) CreateDelegateOrNull(typeof(Func<string, global::System.Net.IWebRequestCreate, bool>), Methods[403], false);
 				}
 
 				
@@ -994,7 +993,7 @@ namespace A {
 					Methods[417] = Types[20].GetMethod("get_ContentLength", EmptyTypes);
 					Methods[418] = Types[20].GetMethod("get_ContentType", EmptyTypes);
 					Methods[419] = Types[20].GetMethod("get_Cookies", EmptyTypes);
-					Methods[420] = Types[20].GetMethod("set_Cookies", new Type[]{typeof(System.Net.CookieCollection)});
+					Methods[420] = Types[20].GetMethod("set_Cookies", new Type[]{typeof(global::System.Net.CookieCollection)});
 					Methods[421] = Types[20].GetMethod("get_Headers", EmptyTypes);
 					Methods[422] = Types[20].GetMethod("get_IsMutuallyAuthenticated", EmptyTypes);
 					Methods[423] = Types[20].GetMethod("get_LastModified", EmptyTypes);
@@ -1022,7 +1021,7 @@ namespace A {
 					Methods[441] = Types[21].GetMethod("get_AutomaticDecompression", EmptyTypes);
 					Methods[442] = Types[21].GetMethod("set_AutomaticDecompression", new Type[]{EnumTypes[17]});
 					Methods[443] = Types[21].GetMethod("get_ClientCertificates", EmptyTypes);
-					Methods[444] = Types[21].GetMethod("set_ClientCertificates", new Type[]{typeof(System.Security.Cryptography.X509Certificates.X509CertificateCollection)});
+					Methods[444] = Types[21].GetMethod("set_ClientCertificates", new Type[]{typeof(global::System.Security.Cryptography.X509Certificates.X509CertificateCollection)});
 					Methods[445] = Types[21].GetMethod("get_Connection", EmptyTypes);
 					Methods[446] = Types[21].GetMethod("set_Connection", new Type[]{typeof(string)});
 					Methods[447] = Types[21].GetMethod("get_ConnectionGroupName", EmptyTypes);
@@ -1032,15 +1031,15 @@ namespace A {
 					Methods[451] = Types[21].GetMethod("get_ContentType", EmptyTypes);
 					Methods[452] = Types[21].GetMethod("set_ContentType", new Type[]{typeof(string)});
 					Methods[453] = Types[21].GetMethod("get_ContinueDelegate", EmptyTypes);
-					Methods[454] = Types[21].GetMethod("set_ContinueDelegate", new Type[]{typeof(System.Net.HttpContinueDelegate)});
+					Methods[454] = Types[21].GetMethod("set_ContinueDelegate", new Type[]{typeof(global::System.Net.HttpContinueDelegate)});
 					Methods[455] = Types[21].GetMethod("get_CookieContainer", EmptyTypes);
 					Methods[456] = Types[21].GetMethod("set_CookieContainer", new Type[]{Types[22]});
 					Methods[457] = Types[21].GetMethod("get_Credentials", EmptyTypes);
-					Methods[458] = Types[21].GetMethod("set_Credentials", new Type[]{typeof(System.Net.ICredentials)});
+					Methods[458] = Types[21].GetMethod("set_Credentials", new Type[]{typeof(global::System.Net.ICredentials)});
 					Methods[459] = Types[21].GetMethod("get_DefaultCachePolicy", EmptyTypes);
-					HttpWebRequestGetDefaultCachePolicy = (Func<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Func<System.Net.Cache.RequestCachePolicy>), Methods[459], false);
-					Methods[460] = Types[21].GetMethod("set_DefaultCachePolicy", new Type[]{typeof(System.Net.Cache.RequestCachePolicy)});
-					HttpWebRequestSetDefaultCachePolicy = (Action<System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Action<System.Net.Cache.RequestCachePolicy>), Methods[460], false);
+					HttpWebRequestGetDefaultCachePolicy = (Func<global::System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Func<global::System.Net.Cache.RequestCachePolicy>), Methods[459], false);
+					Methods[460] = Types[21].GetMethod("set_DefaultCachePolicy", new Type[]{typeof(global::System.Net.Cache.RequestCachePolicy)});
+					HttpWebRequestSetDefaultCachePolicy = (Action<global::System.Net.Cache.RequestCachePolicy>) CreateDelegateOrNull(typeof(Action<global::System.Net.Cache.RequestCachePolicy>), Methods[460], false);
 					Methods[461] = Types[21].GetMethod("get_DefaultMaximumErrorResponseLength", EmptyTypes);
 					HttpWebRequestGetDefaultMaximumErrorResponseLength = (Func<int>) CreateDelegateOrNull(typeof(Func<int>), Methods[461], false);
 					Methods[462] = Types[21].GetMethod("set_DefaultMaximumErrorResponseLength", new Type[]{typeof(int)});
@@ -1075,7 +1074,7 @@ namespace A {
 					Methods[488] = Types[21].GetMethod("get_ProtocolVersion", EmptyTypes);
 					Methods[489] = Types[21].GetMethod("set_ProtocolVersion", new Type[]{typeof(Version)});
 					Methods[490] = Types[21].GetMethod("get_Proxy", EmptyTypes);
-					Methods[491] = Types[21].GetMethod("set_Proxy", new Type[]{typeof(System.Net.IWebProxy)});
+					Methods[491] = Types[21].GetMethod("set_Proxy", new Type[]{typeof(global::System.Net.IWebProxy)});
 					Methods[492] = Types[21].GetMethod("get_Referer", EmptyTypes);
 					Methods[493] = Types[21].GetMethod("set_Referer", new Type[]{typeof(string)});
 					Methods[494] = Types[21].GetMethod("get_RequestUri", EmptyTypes);
@@ -1119,10 +1118,10 @@ namespace A {
 					Methods[524] = Types[22].GetMethod("set_MaxCookieSize", new Type[]{typeof(int)});
 					Methods[525] = Types[22].GetMethod("get_PerDomainCapacity", EmptyTypes);
 					Methods[526] = Types[22].GetMethod("set_PerDomainCapacity", new Type[]{typeof(int)});
-					Methods[527] = Types[22].GetMethod("Add", new Type[]{typeof(System.Net.Cookie)});
-					Methods[528] = Types[22].GetMethod("Add", new Type[]{typeof(System.Net.CookieCollection)});
-					Methods[529] = Types[22].GetMethod("Add", new Type[]{typeof(Uri), typeof(System.Net.Cookie)});
-					Methods[530] = Types[22].GetMethod("Add", new Type[]{typeof(Uri), typeof(System.Net.CookieCollection)});
+					Methods[527] = Types[22].GetMethod("Add", new Type[]{typeof(global::System.Net.Cookie)});
+					Methods[528] = Types[22].GetMethod("Add", new Type[]{typeof(global::System.Net.CookieCollection)});
+					Methods[529] = Types[22].GetMethod("Add", new Type[]{typeof(Uri), typeof(global::System.Net.Cookie)});
+					Methods[530] = Types[22].GetMethod("Add", new Type[]{typeof(Uri), typeof(global::System.Net.CookieCollection)});
 					Methods[531] = Types[22].GetMethod("GetCookieHeader", new Type[]{typeof(Uri)});
 					Methods[532] = Types[22].GetMethod("GetCookies", new Type[]{typeof(Uri)});
 					Methods[533] = Types[22].GetMethod("SetCookies", new Type[]{typeof(Uri), typeof(string)});
@@ -1184,12 +1183,12 @@ namespace A {
 					Methods[573] = Types[25].GetMethod("get_ConnectList", EmptyTypes);
 					Methods[574] = Types[25].GetMethod("AddPermission", new Type[]{EnumTypes[18], EnumTypes[19], typeof(string), typeof(int)});
 					Methods[575] = Types[25].GetMethod("Copy", EmptyTypes);
-					Methods[576] = Types[25].GetMethod("Intersect", new Type[]{typeof(System.Security.IPermission)});
-					Methods[577] = Types[25].GetMethod("IsSubsetOf", new Type[]{typeof(System.Security.IPermission)});
+					Methods[576] = Types[25].GetMethod("Intersect", new Type[]{typeof(global::System.Security.IPermission)});
+					Methods[577] = Types[25].GetMethod("IsSubsetOf", new Type[]{typeof(global::System.Security.IPermission)});
 					Methods[578] = Types[25].GetMethod("IsUnrestricted", EmptyTypes);
 					Methods[579] = Types[25].GetMethod("ToXml", EmptyTypes);
-					Methods[580] = Types[25].GetMethod("FromXml", new Type[]{typeof(System.Security.SecurityElement)});
-					Methods[581] = Types[25].GetMethod("Union", new Type[]{typeof(System.Security.IPermission)});
+					Methods[580] = Types[25].GetMethod("FromXml", new Type[]{typeof(global::System.Security.SecurityElement)});
+					Methods[581] = Types[25].GetMethod("Union", new Type[]{typeof(global::System.Security.IPermission)});
 				}
 				
 				if (Types[26] != null)
