@@ -1375,7 +1375,7 @@ namespace IxdaRen.GoodOldSockets.Internal {
 				
 				// Registration runs even when Types[i] is null, so the wrapper entry exists with a
 				// null TargetType. Each wrapper type must appear exactly once here, or Add throws.
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[0], typeof(IPv6MulticastOption));
+				ProxyTypeHelper.RegisterWrapperType(Types[0], typeof(IPv6MulticastOption));
                 // The factory creates an empty wrapper. Anything that links it to a platform
                 // instance happens after it is created.
                 wrapperTypes.Add(typeof(IPv6MulticastOption), new WrapperTypeInfo(Types[0], (Func<IPv6MulticastOption>) delegate
@@ -1384,84 +1384,84 @@ namespace IxdaRen.GoodOldSockets.Internal {
                     }));
                 
                 
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[1], typeof(IPPacketInformation));
+				ProxyTypeHelper.RegisterWrapperType(Types[1], typeof(IPPacketInformation));
                 wrapperTypes.Add(typeof(IPPacketInformation), new WrapperTypeInfo(Types[1], (Func<IPPacketInformation>)delegate
                 {
                     return new IPPacketInformation();
                 }));
 				
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[2], typeof(LingerOption));
+				ProxyTypeHelper.RegisterWrapperType(Types[2], typeof(LingerOption));
                 wrapperTypes.Add(typeof(LingerOption), new WrapperTypeInfo(Types[2], (Func<LingerOption>)delegate
                 {
                     return new LingerOption();
                 }));
 				
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[3], typeof(MulticastOption));
+				ProxyTypeHelper.RegisterWrapperType(Types[3], typeof(MulticastOption));
                 wrapperTypes.Add(typeof(MulticastOption), new WrapperTypeInfo(Types[3], (Func<MulticastOption>)delegate
                 {
                     return new MulticastOption();
                 }));
 								
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[4], typeof(NetworkStream));
+				ProxyTypeHelper.RegisterWrapperType(Types[4], typeof(NetworkStream));
                 wrapperTypes.Add(typeof(NetworkStream), new WrapperTypeInfo(Types[4], (Func<NetworkStream>)delegate
                 {
                     return new NetworkStream();
                 }));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[5], typeof(SendPacketsElement));
+				ProxyTypeHelper.RegisterWrapperType(Types[5], typeof(SendPacketsElement));
                 wrapperTypes.Add(typeof(SendPacketsElement), new WrapperTypeInfo(Types[5], (Func<SendPacketsElement>) delegate
                                                                   {
                                                                       return new SendPacketsElement();
                                                                   }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[6], typeof(Socket));
+				ProxyTypeHelper.RegisterWrapperType(Types[6], typeof(Socket));
                 wrapperTypes.Add(typeof(Socket), new WrapperTypeInfo(Types[6], (Func<Socket>)delegate
                 {
                     return new Socket();
                 }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[7], typeof(SocketAsyncEventArgs));
+				ProxyTypeHelper.RegisterWrapperType(Types[7], typeof(SocketAsyncEventArgs));
                 wrapperTypes.Add(typeof(SocketAsyncEventArgs), new WrapperTypeInfo(Types[7], (Func<SocketAsyncEventArgs>)delegate
                                                                      {
                                                                          return new SocketAsyncEventArgs();
                                                                      }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[8], typeof(SocketException));
+				ProxyTypeHelper.RegisterWrapperType(Types[8], typeof(SocketException));
                 wrapperTypes.Add(typeof(SocketException), new WrapperTypeInfo(Types[8], (Func<SocketException>) delegate
                                                                   {
                                                                       return new SocketException();
                                                                   }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[9], typeof(SocketInformation));
+				ProxyTypeHelper.RegisterWrapperType(Types[9], typeof(SocketInformation));
                 wrapperTypes.Add(typeof(SocketInformation), new WrapperTypeInfo(Types[9], (Func<SocketInformation>) delegate
                                                                     {
                                                                         return new SocketInformation();
                                                                     }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[10], typeof(TcpClient));
+				ProxyTypeHelper.RegisterWrapperType(Types[10], typeof(TcpClient));
                 wrapperTypes.Add(typeof(TcpClient), new WrapperTypeInfo(Types[10], (Func<TcpClient>) delegate
                                                                 {
                                                                     return new TcpClient();
                                                                 }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[11], typeof(TcpListener));
+				ProxyTypeHelper.RegisterWrapperType(Types[11], typeof(TcpListener));
                 wrapperTypes.Add(typeof(TcpListener), new WrapperTypeInfo(Types[11], (Func<TcpListener>) delegate
                                                                   {
                                                                       return new TcpListener();
                                                                   }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[12], typeof(UdpClient));
+				ProxyTypeHelper.RegisterWrapperType(Types[12], typeof(UdpClient));
                 wrapperTypes.Add(typeof(UdpClient), new WrapperTypeInfo(Types[12], (Func<UdpClient>) delegate
                                                                   {
                                                                       return new UdpClient();
@@ -1470,20 +1470,20 @@ namespace IxdaRen.GoodOldSockets.Internal {
 				
 				// The fully qualified name keeps this wrapper apart from the platform EndPoint
 				// type, because both namespaces are imported here.
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[13], typeof(IxdaRen.System.Net.EndPoint));
+				ProxyTypeHelper.RegisterWrapperType(Types[13], typeof(IxdaRen.System.Net.EndPoint));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.EndPoint), new WrapperTypeInfo(Types[13], (Func<IxdaRen.System.Net.EndPoint>)delegate
                 {
                     return new IxdaRen.System.Net.EndPoint();
                 }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[14], typeof(IxdaRen.System.Net.IPEndPoint));
+				ProxyTypeHelper.RegisterWrapperType(Types[14], typeof(IxdaRen.System.Net.IPEndPoint));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.IPEndPoint), new WrapperTypeInfo(Types[14], (Func<IxdaRen.System.Net.IPEndPoint>) delegate
                                                                                            {
                                                                                                return new IxdaRen.System.Net.IPEndPoint();
                                                                                            }));
                 
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[15], typeof(IPHostEntry));
+				ProxyTypeHelper.RegisterWrapperType(Types[15], typeof(IPHostEntry));
                 wrapperTypes.Add(typeof(IPHostEntry), new WrapperTypeInfo(Types[15], 
                     (Func<IPHostEntry>) delegate
                                             {
@@ -1491,7 +1491,7 @@ namespace IxdaRen.GoodOldSockets.Internal {
                                             }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[16], typeof(IPAddress));
+				ProxyTypeHelper.RegisterWrapperType(Types[16], typeof(IPAddress));
                 wrapperTypes.Add(typeof(IPAddress), new WrapperTypeInfo(Types[16], (Func<IPAddress>) delegate
                                                                    {
                                                                        return new IPAddress();
@@ -1500,74 +1500,74 @@ namespace IxdaRen.GoodOldSockets.Internal {
 				
                 // Index 17 (Dns) is skipped here. It has no wrapper, so the numbering jumps from
                 // 16 to 18.
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[18], typeof(WebRequest));
+                ProxyTypeHelper.RegisterWrapperType(Types[18], typeof(WebRequest));
                 wrapperTypes.Add(typeof (WebRequest), new WrapperTypeInfo(Types[18], (Func<WebRequest>) delegate
 					{
 						return new WebRequest();
 					}));
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[19], typeof(WebResponse));
+                ProxyTypeHelper.RegisterWrapperType(Types[19], typeof(WebResponse));
                 wrapperTypes.Add(typeof(WebResponse), new WrapperTypeInfo(Types[19], (Func<WebResponse>)delegate
 						{
 							return new WebResponse();
 						}));
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[20], typeof(HttpWebResponse));
+                ProxyTypeHelper.RegisterWrapperType(Types[20], typeof(HttpWebResponse));
                 wrapperTypes.Add(typeof(HttpWebResponse), new WrapperTypeInfo(Types[20], (Func<HttpWebResponse>)delegate
  					{
 						return new HttpWebResponse();
 					}));
                 
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[21], typeof(HttpWebRequest));
+                ProxyTypeHelper.RegisterWrapperType(Types[21], typeof(HttpWebRequest));
                 wrapperTypes.Add(typeof(HttpWebRequest), new WrapperTypeInfo(Types[21], (Func<HttpWebRequest>) delegate
 					{
 						return new HttpWebRequest();
 					}));
                 
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[22], typeof(CookieContainer));
+                ProxyTypeHelper.RegisterWrapperType(Types[22], typeof(CookieContainer));
                 wrapperTypes.Add(typeof(CookieContainer), new WrapperTypeInfo(Types[22], (Func<CookieContainer>)delegate
 					{
 						return new CookieContainer();
 					}));
                 
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[23], typeof(SocketAddress));
+                ProxyTypeHelper.RegisterWrapperType(Types[23], typeof(SocketAddress));
                 wrapperTypes.Add(typeof (SocketAddress), new WrapperTypeInfo(Types[23], (Func<SocketAddress>)delegate
 					{
 						return new SocketAddress();
 					}));
 
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[24], typeof(WebHeaderCollection));
+                ProxyTypeHelper.RegisterWrapperType(Types[24], typeof(WebHeaderCollection));
                 wrapperTypes.Add(typeof(WebHeaderCollection), new WrapperTypeInfo(Types[24], (Func<WebHeaderCollection>)delegate
 					{
 						return new WebHeaderCollection();
 					}));
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[25], typeof(SocketPermission));
+                ProxyTypeHelper.RegisterWrapperType(Types[25], typeof(SocketPermission));
                 wrapperTypes.Add(typeof(SocketPermission), new WrapperTypeInfo(Types[25], (Func<SocketPermission>)delegate
 					{
 						return new SocketPermission();
 					}));
                 
                 
-                AProxyTypeHelper.RegisterDelegatedArgs(Types[26], typeof(WebException));
+                ProxyTypeHelper.RegisterWrapperType(Types[26], typeof(WebException));
                 wrapperTypes.Add(typeof (WebException), new WrapperTypeInfo(Types[26], (Func<WebException>)delegate
 					{
 						return new WebException();
 					}));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[27], typeof(IxdaRen.System.Net.NetworkInformation.NetworkInterface));
+				ProxyTypeHelper.RegisterWrapperType(Types[27], typeof(IxdaRen.System.Net.NetworkInformation.NetworkInterface));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.NetworkInterface), new WrapperTypeInfo(Types[27], (Func<IxdaRen.System.Net.NetworkInformation.NetworkInterface>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.NetworkInterface();
                 }));
                 
                 
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[28], typeof(IxdaRen.System.Net.NetworkInformation.PhysicalAddress));
+				ProxyTypeHelper.RegisterWrapperType(Types[28], typeof(IxdaRen.System.Net.NetworkInformation.PhysicalAddress));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.PhysicalAddress), new WrapperTypeInfo(Types[28], 
                     (Func<IxdaRen.System.Net.NetworkInformation.PhysicalAddress>)delegate
                                                                                         {
@@ -1575,21 +1575,21 @@ namespace IxdaRen.GoodOldSockets.Internal {
                                                                                         }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[29], typeof(IxdaRen.System.Net.NetworkInformation.IPv4InterfaceStatistics));
+				ProxyTypeHelper.RegisterWrapperType(Types[29], typeof(IxdaRen.System.Net.NetworkInformation.IPv4InterfaceStatistics));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.IPv4InterfaceStatistics), new WrapperTypeInfo(Types[29], (Func<IxdaRen.System.Net.NetworkInformation.IPv4InterfaceStatistics>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.IPv4InterfaceStatistics();
                 }));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[30], typeof(IxdaRen.System.Net.NetworkInformation.IPInterfaceProperties));
+				ProxyTypeHelper.RegisterWrapperType(Types[30], typeof(IxdaRen.System.Net.NetworkInformation.IPInterfaceProperties));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.IPInterfaceProperties), new WrapperTypeInfo(Types[30], 
                     (Func<IxdaRen.System.Net.NetworkInformation.IPInterfaceProperties>)delegate
                                                                                             {
                                                                                                 return new IxdaRen.System.Net.NetworkInformation.IPInterfaceProperties();
                                                                                             }));
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[31], typeof(IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformationCollection));
+				ProxyTypeHelper.RegisterWrapperType(Types[31], typeof(IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformationCollection));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformationCollection), new WrapperTypeInfo(Types[31], 
                     (Func<IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformationCollection>)delegate
                                                                                                         {
@@ -1597,63 +1597,63 @@ namespace IxdaRen.GoodOldSockets.Internal {
                                                                                                         }));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[32], typeof(IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformationCollection));
+				ProxyTypeHelper.RegisterWrapperType(Types[32], typeof(IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformationCollection));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformationCollection), new WrapperTypeInfo(Types[32], (Func<IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformationCollection>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformationCollection();
                 }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[33], typeof(IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformation));
+				ProxyTypeHelper.RegisterWrapperType(Types[33], typeof(IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformation));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformation), new WrapperTypeInfo(Types[33], (Func<IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformation>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.MulticastIPAddressInformation();
                 }));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[34], typeof(IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformationCollection));
+				ProxyTypeHelper.RegisterWrapperType(Types[34], typeof(IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformationCollection));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformationCollection), new WrapperTypeInfo(Types[34], (Func<IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformationCollection>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformationCollection();
                 }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[35], typeof(IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformation));
+				ProxyTypeHelper.RegisterWrapperType(Types[35], typeof(IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformation));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformation), new WrapperTypeInfo(Types[35], (Func<IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformation>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.GatewayIPAddressInformation();
                 }));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[36], typeof(IxdaRen.System.Net.NetworkInformation.IPAddressCollection));
+				ProxyTypeHelper.RegisterWrapperType(Types[36], typeof(IxdaRen.System.Net.NetworkInformation.IPAddressCollection));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.IPAddressCollection), new WrapperTypeInfo(Types[36], (Func<IxdaRen.System.Net.NetworkInformation.IPAddressCollection>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.IPAddressCollection();
                 }));
                 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[37], typeof(IxdaRen.System.Net.NetworkInformation.IPAddressInformationCollection));
+				ProxyTypeHelper.RegisterWrapperType(Types[37], typeof(IxdaRen.System.Net.NetworkInformation.IPAddressInformationCollection));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.IPAddressInformationCollection), new WrapperTypeInfo(Types[37], (Func<IxdaRen.System.Net.NetworkInformation.IPAddressInformationCollection>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.IPAddressInformationCollection();
                 }));
 		
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[38], typeof(IxdaRen.System.Net.NetworkInformation.IPAddressInformation));
+				ProxyTypeHelper.RegisterWrapperType(Types[38], typeof(IxdaRen.System.Net.NetworkInformation.IPAddressInformation));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.IPAddressInformation), new WrapperTypeInfo(Types[38], (Func<IxdaRen.System.Net.NetworkInformation.IPAddressInformation>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.IPAddressInformation();
                 }));
 
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[39], typeof(IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformation));
+				ProxyTypeHelper.RegisterWrapperType(Types[39], typeof(IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformation));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformation), new WrapperTypeInfo(Types[39], (Func<IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformation>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.UnicastIPAddressInformation();
                 }));
 				
 				
-				AProxyTypeHelper.RegisterDelegatedArgs(Types[40], typeof(IxdaRen.System.Net.NetworkInformation.NetworkAvailabilityEventArgs));
+				ProxyTypeHelper.RegisterWrapperType(Types[40], typeof(IxdaRen.System.Net.NetworkInformation.NetworkAvailabilityEventArgs));
                 wrapperTypes.Add(typeof(IxdaRen.System.Net.NetworkInformation.NetworkAvailabilityEventArgs), new WrapperTypeInfo(Types[40], (Func<IxdaRen.System.Net.NetworkInformation.NetworkAvailabilityEventArgs>)delegate
                 {
                     return new IxdaRen.System.Net.NetworkInformation.NetworkAvailabilityEventArgs();
