@@ -115,14 +115,6 @@ namespace IxdaRen.GoodOldSockets.Internal {
         }
 
         /// <summary>
-        /// Custom delegate types with five to seven parameters. Func in .NET 3.5 takes at most four
-        /// arguments, so it cannot describe these signatures.
-        /// </summary>
-        internal delegate TResult NoArgsFunc<in T0, in T1, in T2, in T3, in T4, in T5, out TResult>(T0 p0, T1 p1, T2 p2, T3 p3, T4 p4, T5 p5);
-        internal delegate TResult OneArgsFunc<in T0, in T1, in T2, in T3, in T4, out TResult>(T0 p0, T1 p1, T2 p2, T3 p3, T4 p4);
-        internal delegate TResult TwoArgsFunc<in T0, in T1, in T2, in T3, in T4, in T5, in T6, out TResult>(T0 p0, T1 p1, T2 p2, T3 p3, T4 p4, T5 p5, T6 p6);
-
-        /// <summary>
         /// Runs Initialize on first use of the class. An exception here surfaces to callers as a
         /// TypeInitializationException, and the class stays unusable for the rest of the domain.
         /// </summary>
