@@ -26,7 +26,7 @@ namespace IxdaRen.System.Net {
 			object obj;
 			try
 			{
-				obj = ((MethodBase)ReflectionCache.Methods[330]).Invoke(null, array);
+				obj = ReflectionCache.Methods[330].Invoke(null, array);
 			}
 			catch (TargetInvocationException ex)
 			{

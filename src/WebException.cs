@@ -85,7 +85,7 @@ namespace IxdaRen.System.Net {
 			array[0] = message;
 			// Status is converted by number to the platform enum, so both WebExceptionStatus enums
 			// must use matching values.
-			array[1] = Enum.ToObject(ReflectionCache.EnumTypes[20], (object)status);
+			array[1] = Enum.ToObject(ReflectionCache.EnumTypes[20], status);
 			try
 			{
 				this.ProxiedObject = ReflectionCache.Constructors[57].Invoke(array);
@@ -102,7 +102,7 @@ namespace IxdaRen.System.Net {
 			object[] array = new object[4];
 			array[0] = message;
 			array[1] = innerException;
-			array[2] = Enum.ToObject(ReflectionCache.EnumTypes[20], (object)status);
+			array[2] = Enum.ToObject(ReflectionCache.EnumTypes[20], status);
 			array[3] = ((response != null) ? response.ProxiedObject : null);
 			try
 			{
@@ -132,7 +132,7 @@ namespace IxdaRen.System.Net {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[582]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[582].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -167,7 +167,7 @@ namespace IxdaRen.System.Net {
 				try
 				{
 					// Uses the same numeric enum cast as above.
-					return (WebExceptionStatus)(((int)(((MethodBase)ReflectionCache.Methods[583]).Invoke(this.ProxiedObject, array))));
+					return (WebExceptionStatus)(((int)(ReflectionCache.Methods[583].Invoke(this.ProxiedObject, array))));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -188,7 +188,7 @@ namespace IxdaRen.System.Net {
 				object[] array = null;
 				try
 				{
-					return (string)((MethodBase)ReflectionCache.Methods[588]).Invoke(this.ProxiedObject, array);
+					return (string)ReflectionCache.Methods[588].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -205,7 +205,7 @@ namespace IxdaRen.System.Net {
 			array[1] = streamingContext;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[584]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[584].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -218,14 +218,14 @@ namespace IxdaRen.System.Net {
 		public override Boolean Equals(Object obj) {
 			// The argument is unwrapped first, so two wrappers around one platform exception are
 			// equal. A wrapper also equals that raw platform object.
-			object obj2 = ((!(obj is IProxyObject)) ? obj : ((object)((obj as IProxyObject).GetProxiedObject())));
-			return this.ProxiedObject.Equals(obj2);
+			object proxied = !(obj is IProxyObject) ? obj : (obj as IProxyObject).GetProxiedObject();
+			return this.ProxiedObject.Equals(proxied);
 		}
 
 		public override global::System.Exception GetBaseException() {
 			object[] array = null;
 			try {
-				return (global::System.Exception) ((MethodBase)ReflectionCache.Methods[594]).Invoke(this.ProxiedObject, array);
+				return (global::System.Exception) ReflectionCache.Methods[594].Invoke(this.ProxiedObject, array);
 			} catch (TargetInvocationException ex) {
 				Exception innerException = ex.InnerException;
 				ExceptionHelper.Handle(innerException);

@@ -42,7 +42,7 @@ namespace IxdaRen.System.Net
             object result;
             try
             {
-                result = ((MethodBase)ReflectionCache.Methods[394]).Invoke(null, args);
+                result = ReflectionCache.Methods[394].Invoke(null, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -60,7 +60,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (string)((MethodBase)ReflectionCache.Methods[366]).Invoke(ProxiedObject, args);
+                    return (string)ReflectionCache.Methods[366].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -75,7 +75,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[367]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[367].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -91,7 +91,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (long)((MethodBase)ReflectionCache.Methods[368]).Invoke(ProxiedObject, args);
+                    return (long)ReflectionCache.Methods[368].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -106,7 +106,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[369]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[369].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -122,7 +122,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (string)((MethodBase)ReflectionCache.Methods[370]).Invoke(ProxiedObject, args);
+                    return (string)ReflectionCache.Methods[370].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -137,7 +137,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[371]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[371].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -153,7 +153,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (ICredentials)((MethodBase)ReflectionCache.Methods[372]).Invoke(ProxiedObject, args);
+                    return (ICredentials)ReflectionCache.Methods[372].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -168,7 +168,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[373]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[373].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -184,7 +184,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (string)((MethodBase)ReflectionCache.Methods[378]).Invoke(ProxiedObject, args);
+                    return (string)ReflectionCache.Methods[378].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -199,7 +199,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[379]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[379].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -215,7 +215,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (bool)((MethodBase)ReflectionCache.Methods[380]).Invoke(ProxiedObject, args);
+                    return (bool)ReflectionCache.Methods[380].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -230,7 +230,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[381]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[381].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -246,7 +246,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (IWebProxy)((MethodBase)ReflectionCache.Methods[382]).Invoke(ProxiedObject, args);
+                    return (IWebProxy)ReflectionCache.Methods[382].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -261,7 +261,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[383]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[383].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -277,7 +277,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (Uri)((MethodBase)ReflectionCache.Methods[384]).Invoke(ProxiedObject, args);
+                    return (Uri)ReflectionCache.Methods[384].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -293,7 +293,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (int)((MethodBase)ReflectionCache.Methods[385]).Invoke(ProxiedObject, args);
+                    return (int)ReflectionCache.Methods[385].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -308,7 +308,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[386]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[386].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -324,7 +324,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (bool)((MethodBase)ReflectionCache.Methods[387]).Invoke(ProxiedObject, args);
+                    return (bool)ReflectionCache.Methods[387].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -339,7 +339,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[388]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[388].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -354,7 +354,7 @@ namespace IxdaRen.System.Net
             object[] args = null;
             try
             {
-                ((MethodBase)ReflectionCache.Methods[391]).Invoke(ProxiedObject, args);
+                ReflectionCache.Methods[391].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -371,7 +371,7 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                return (IAsyncResult)((MethodBase)ReflectionCache.Methods[392]).Invoke(ProxiedObject, args);
+                return (IAsyncResult)ReflectionCache.Methods[392].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -388,7 +388,7 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                return (IAsyncResult)((MethodBase)ReflectionCache.Methods[393]).Invoke(ProxiedObject, args);
+                return (IAsyncResult)ReflectionCache.Methods[393].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -404,7 +404,7 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                return (Stream)((MethodBase)ReflectionCache.Methods[397]).Invoke(ProxiedObject, args);
+                return (Stream)ReflectionCache.Methods[397].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -418,7 +418,7 @@ namespace IxdaRen.System.Net
             object[] args = null;
             try
             {
-                return (Stream)((MethodBase)ReflectionCache.Methods[399]).Invoke(ProxiedObject, args);
+                return (Stream)ReflectionCache.Methods[399].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -433,7 +433,7 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                return WrapResponse(((MethodBase)ReflectionCache.Methods[398]).Invoke(ProxiedObject, args));
+                return WrapResponse(ReflectionCache.Methods[398].Invoke(ProxiedObject, args));
             }
             catch (TargetInvocationException ex)
             {
@@ -447,7 +447,7 @@ namespace IxdaRen.System.Net
             object[] args = null;
             try
             {
-                return WrapResponse(((MethodBase)ReflectionCache.Methods[400]).Invoke(ProxiedObject, args));
+                return WrapResponse(ReflectionCache.Methods[400].Invoke(ProxiedObject, args));
             }
             catch (TargetInvocationException ex)
             {
@@ -468,7 +468,7 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                ((MethodBase)ReflectionCache.Methods[402]).Invoke(ProxiedObject, args);
+                ReflectionCache.Methods[402].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {

@@ -55,7 +55,7 @@ namespace IxdaRen.System.Net
                     // Getters pass a null argument array, which reflection accepts for a method
                     // with no parameters; the result is unboxed straight to long, so a null return
                     // would throw here.
-                    return (long)((MethodBase)ReflectionCache.Methods[404]).Invoke(ProxiedObject, args);
+                    return (long)ReflectionCache.Methods[404].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -76,7 +76,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[405]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[405].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -92,7 +92,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (string)((MethodBase)ReflectionCache.Methods[406]).Invoke(ProxiedObject, args);
+                    return (string)ReflectionCache.Methods[406].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -107,7 +107,7 @@ namespace IxdaRen.System.Net
                     };
                 try
                 {
-                    ((MethodBase)ReflectionCache.Methods[407]).Invoke(ProxiedObject, args);
+                    ReflectionCache.Methods[407].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -124,7 +124,7 @@ namespace IxdaRen.System.Net
                 object result;
                 try
                 {
-                    result = ((MethodBase)ReflectionCache.Methods[408]).Invoke(ProxiedObject, args);
+                    result = ReflectionCache.Methods[408].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -150,7 +150,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (bool)((MethodBase)ReflectionCache.Methods[409]).Invoke(ProxiedObject, args);
+                    return (bool)ReflectionCache.Methods[409].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -166,7 +166,7 @@ namespace IxdaRen.System.Net
                 object[] args = null;
                 try
                 {
-                    return (bool)((MethodBase)ReflectionCache.Methods[410]).Invoke(ProxiedObject, args);
+                    return (bool)ReflectionCache.Methods[410].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -183,7 +183,7 @@ namespace IxdaRen.System.Net
                 try
                 {
                     // Returned as the platform Uri type, since no wrapper exists for it.
-                    return (Uri)((MethodBase)ReflectionCache.Methods[411]).Invoke(ProxiedObject, args);
+                    return (Uri)ReflectionCache.Methods[411].Invoke(ProxiedObject, args);
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -198,7 +198,7 @@ namespace IxdaRen.System.Net
             object[] args = null;
             try
             {
-                ((MethodBase)ReflectionCache.Methods[412]).Invoke(ProxiedObject, args);
+                ReflectionCache.Methods[412].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -213,7 +213,7 @@ namespace IxdaRen.System.Net
             try
             {
                 // The stream is returned as is; closing it stays the caller's job alongside Close.
-                return (Stream)((MethodBase)ReflectionCache.Methods[413]).Invoke(ProxiedObject, args);
+                return (Stream)ReflectionCache.Methods[413].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -234,7 +234,7 @@ namespace IxdaRen.System.Net
                 };
             try
             {
-                ((MethodBase)ReflectionCache.Methods[414]).Invoke(ProxiedObject, args);
+                ReflectionCache.Methods[414].Invoke(ProxiedObject, args);
             }
             catch (TargetInvocationException ex)
             {

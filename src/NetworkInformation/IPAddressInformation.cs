@@ -28,7 +28,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[693]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[693].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{

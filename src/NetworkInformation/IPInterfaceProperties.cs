@@ -26,7 +26,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[639]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[639].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{

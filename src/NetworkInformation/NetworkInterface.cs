@@ -28,7 +28,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			Array interfaces;
 			try
 			{
-				interfaces = (Array)((MethodBase)ReflectionCache.Methods[597]).Invoke(null, array);
+				interfaces = (Array)ReflectionCache.Methods[597].Invoke(null, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -50,7 +50,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			object obj;
 			try
 			{
-				obj = ((MethodBase)ReflectionCache.Methods[600]).Invoke(this.ProxiedObject, array);
+				obj = ReflectionCache.Methods[600].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{

@@ -45,7 +45,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			args[0] = address;
 			object result;
 			try {
-				result = ((MethodBase)ReflectionCache.Methods[612]).Invoke(null, args);
+				result = ReflectionCache.Methods[612].Invoke(null, args);
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
 				ExceptionHelper.Handle(inner);
@@ -62,9 +62,9 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		
 		public override bool Equals(object comparand) {
 			// Unproxify arguments
-			object _comparand = (comparand is IxdaRen.GoodOldSockets.Internal.IProxyObject) ? (((IxdaRen.GoodOldSockets.Internal.IProxyObject) comparand).GetProxiedObject()) : (comparand);
+			object proxiedComparand = (comparand is IProxyObject) ? ((IProxyObject) comparand).GetProxiedObject() : comparand;
 			// Call the method
-			return ProxiedObject.Equals(_comparand);
+			return ProxiedObject.Equals(proxiedComparand);
 		}
 		
 		/// <summary>
@@ -78,7 +78,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		public byte[] GetAddressBytes() {
 			object[] args = null;
 			try {
-				return (byte[])(((MethodBase)ReflectionCache.Methods[615]).Invoke(ProxiedObject, args));
+				return (byte[])(ReflectionCache.Methods[615].Invoke(ProxiedObject, args));
 			} catch(TargetInvocationException exc) {
 				global::System.Exception inner = exc.InnerException;
 				ExceptionHelper.Handle(inner);

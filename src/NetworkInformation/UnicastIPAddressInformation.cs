@@ -32,7 +32,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object[] array = null;
 				try
 				{
-					return (long)(((MethodBase)ReflectionCache.Methods[696]).Invoke(this.ProxiedObject, array));
+					return (long)(ReflectionCache.Methods[696].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -50,7 +50,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object[] array = null;
 				try
 				{
-					return (long)(((MethodBase)ReflectionCache.Methods[697]).Invoke(this.ProxiedObject, array));
+					return (long)(ReflectionCache.Methods[697].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -68,7 +68,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object[] array = null;
 				try
 				{
-					return (long)(((MethodBase)ReflectionCache.Methods[698]).Invoke(this.ProxiedObject, array));
+					return (long)(ReflectionCache.Methods[698].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -89,7 +89,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 					// Unboxing as int requires the platform enum's underlying type to be int. The
 					// number is then cast to this library's enum, so both enums must use the same
 					// values.
-					return (DuplicateAddressDetectionState)(((int)(((MethodBase)ReflectionCache.Methods[699]).Invoke(this.ProxiedObject, array))));
+					return (DuplicateAddressDetectionState)(((int)(ReflectionCache.Methods[699].Invoke(this.ProxiedObject, array))));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -108,7 +108,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[700]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[700].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -136,7 +136,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				{
 					// Uses the same conversion and numeric-value rule as
 					// DuplicateAddressDetectionState.
-					return (PrefixOrigin)(((int)(((MethodBase)ReflectionCache.Methods[701]).Invoke(this.ProxiedObject, array))));
+					return (PrefixOrigin)(((int)(ReflectionCache.Methods[701].Invoke(this.ProxiedObject, array))));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -154,7 +154,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object[] array = null;
 				try
 				{
-					return (SuffixOrigin)(((int)(((MethodBase)ReflectionCache.Methods[702]).Invoke(this.ProxiedObject, array))));
+					return (SuffixOrigin)(((int)(ReflectionCache.Methods[702].Invoke(this.ProxiedObject, array))));
 				}
 				catch (TargetInvocationException ex)
 				{

@@ -36,7 +36,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object[] array = null;
 				try
 				{
-					return (int)(((MethodBase)ReflectionCache.Methods[647]).Invoke(this.ProxiedObject, array));
+					return (int)(ReflectionCache.Methods[647].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -52,7 +52,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[648]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[648].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -70,7 +70,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[649]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[649].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -95,7 +95,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			array[0] = ((address != null) ? address.ProxiedObject : null);
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[641]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[641].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -109,7 +109,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			object[] array = null;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[642]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[642].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -126,7 +126,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			array[0] = ((address != null) ? address.ProxiedObject : null);
 			try
 			{
-				return (bool)(((MethodBase)ReflectionCache.Methods[643]).Invoke(this.ProxiedObject, array));
+				return (bool)(ReflectionCache.Methods[643].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -145,7 +145,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			array2[1] = offset;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[644]).Invoke(this.ProxiedObject, array2);
+				ReflectionCache.Methods[644].Invoke(this.ProxiedObject, array2);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -179,7 +179,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 			array[0] = ((address != null) ? address.ProxiedObject : null);
 			try
 			{
-				return (bool)(((MethodBase)ReflectionCache.Methods[646]).Invoke(this.ProxiedObject, array));
+				return (bool)(ReflectionCache.Methods[646].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{

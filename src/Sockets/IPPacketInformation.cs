@@ -23,7 +23,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[4]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[4].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -46,7 +46,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (int)(((MethodBase)ReflectionCache.Methods[5]).Invoke(this.ProxiedObject, array));
+					return (int)(ReflectionCache.Methods[5].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{

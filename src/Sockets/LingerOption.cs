@@ -41,7 +41,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[10]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[10].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -57,7 +57,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (int)(((MethodBase)ReflectionCache.Methods[12]).Invoke(this.ProxiedObject, array));
+					return (int)(ReflectionCache.Methods[12].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{

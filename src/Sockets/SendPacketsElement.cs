@@ -122,7 +122,7 @@ namespace IxdaRen.System.Net.Sockets {
 					// Each getter invokes the cached property getter on the wrapped object and
 					// casts the boxed result back; the cast fails if the cached index points at a
 					// getter of another type.
-					return (byte[])(((MethodBase)ReflectionCache.Methods[47]).Invoke(ProxiedObject, args));
+					return (byte[])(ReflectionCache.Methods[47].Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
 					// Exceptions from the getter are unwrapped so they surface as the library
@@ -137,7 +137,7 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (int)(((MethodBase)ReflectionCache.Methods[48]).Invoke(ProxiedObject, args));
+					return (int)(ReflectionCache.Methods[48].Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
 					ExceptionHelper.Handle(inner);
@@ -150,7 +150,7 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (bool)(((MethodBase)ReflectionCache.Methods[49]).Invoke(ProxiedObject, args));
+					return (bool)(ReflectionCache.Methods[49].Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
 					ExceptionHelper.Handle(inner);
@@ -163,7 +163,7 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (string)(((MethodBase)ReflectionCache.Methods[50]).Invoke(ProxiedObject, args));
+					return (string)(ReflectionCache.Methods[50].Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
 					ExceptionHelper.Handle(inner);
@@ -176,7 +176,7 @@ namespace IxdaRen.System.Net.Sockets {
 			get {
 				object[] args = null;
 				try {
-					return (int)(((MethodBase)ReflectionCache.Methods[51]).Invoke(ProxiedObject, args));
+					return (int)(ReflectionCache.Methods[51].Invoke(ProxiedObject, args));
 				} catch(TargetInvocationException exc) {
 					global::System.Exception inner = exc.InnerException;
 					ExceptionHelper.Handle(inner);

@@ -67,7 +67,7 @@ namespace IxdaRen.System.Net.Sockets
 			try {
 				// Every forwarded member runs on ProxiedObject. A null ProxiedObject makes an instance
 				// method call fail inside reflection.
-				return ((MethodBase)ReflectionCache.Methods[methodIndex]).Invoke(ProxiedObject, args);
+				return ReflectionCache.Methods[methodIndex].Invoke(ProxiedObject, args);
 			} catch (TargetInvocationException ex) {
 				var inner = ex.InnerException;
 				ExceptionHelper.Handle(inner);
@@ -180,7 +180,7 @@ namespace IxdaRen.System.Net.Sockets
 				try {
 					// The boxed runtime enum is unboxed as Int32 and then cast, so both enums must
 					// share numeric values.
-					return (SocketType)(Int32)((MethodBase)ReflectionCache.Methods[69]).Invoke(ProxiedObject, null);
+					return (SocketType)(Int32)ReflectionCache.Methods[69].Invoke(ProxiedObject, null);
 				} catch (TargetInvocationException ex) {
 					var inner = ex.InnerException;
 					ExceptionHelper.Handle(inner);
@@ -237,7 +237,7 @@ namespace IxdaRen.System.Net.Sockets
 		public AddressFamily AddressFamily {
 			get {
 				try {
-					return (AddressFamily)(Int32)((MethodBase)ReflectionCache.Methods[161]).Invoke(ProxiedObject, null);
+					return (AddressFamily)(Int32)ReflectionCache.Methods[161].Invoke(ProxiedObject, null);
 				} catch (TargetInvocationException ex) {
 					var inner = ex.InnerException;
 					ExceptionHelper.Handle(inner);
@@ -261,7 +261,7 @@ namespace IxdaRen.System.Net.Sockets
 		public ProtocolType ProtocolType {
 			get {
 				try {
-					return (ProtocolType)(Int32)((MethodBase)ReflectionCache.Methods[165]).Invoke(ProxiedObject, null);
+					return (ProtocolType)(Int32)ReflectionCache.Methods[165].Invoke(ProxiedObject, null);
 				} catch (TargetInvocationException ex) {
 					var inner = ex.InnerException;
 					ExceptionHelper.Handle(inner);

@@ -142,7 +142,7 @@ namespace IxdaRen.System.Net.Sockets {
 		private object InvokeMethod(int methodIndex, object[] array) {
 			try
 			{
-				return ((MethodBase)ReflectionCache.Methods[methodIndex]).Invoke(this.ProxiedObject, array);
+				return ReflectionCache.Methods[methodIndex].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{

@@ -37,7 +37,7 @@ namespace IxdaRen.System.Net.Sockets {
 			// The value is converted to the platform enum type by its number. Each member of this
 			// library's AddressFamily must therefore carry the same numeric value as the platform
 			// one.
-			array[0] = Enum.ToObject(ReflectionCache.EnumTypes[0], (object)family);
+			array[0] = Enum.ToObject(ReflectionCache.EnumTypes[0], family);
 			try
 			{
 				this.ProxiedObject = ReflectionCache.Constructors[31].Invoke(array);
@@ -83,7 +83,7 @@ namespace IxdaRen.System.Net.Sockets {
 		public UdpClient(int port, AddressFamily family) {
 			object[] array = new object[2];
 			array[0] = port;
-			array[1] = Enum.ToObject(ReflectionCache.EnumTypes[0], (object)family);
+			array[1] = Enum.ToObject(ReflectionCache.EnumTypes[0], family);
 			try
 			{
 				this.ProxiedObject = ReflectionCache.Constructors[34].Invoke(array);
@@ -143,7 +143,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[289]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[289].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -158,7 +158,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = value;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[290]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[290].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -181,7 +181,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object obj;
 				try
 				{
-					obj = ((MethodBase)ReflectionCache.Methods[291]).Invoke(this.ProxiedObject, array);
+					obj = ReflectionCache.Methods[291].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -205,7 +205,7 @@ namespace IxdaRen.System.Net.Sockets {
 				array[0] = ((value != null) ? value.ProxiedObject : null);
 				try
 				{
-					((MethodBase)ReflectionCache.Methods[292]).Invoke(this.ProxiedObject, array);
+					ReflectionCache.Methods[292].Invoke(this.ProxiedObject, array);
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -221,7 +221,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (int)(((MethodBase)ReflectionCache.Methods[293]).Invoke(this.ProxiedObject, array));
+					return (int)(ReflectionCache.Methods[293].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -239,7 +239,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[294]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[294].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -254,7 +254,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = value;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[295]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[295].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -272,7 +272,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[296]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[296].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -287,7 +287,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = value;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[297]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[297].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -305,7 +305,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[298]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[298].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -320,7 +320,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = value;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[299]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[299].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -338,7 +338,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (bool)(((MethodBase)ReflectionCache.Methods[300]).Invoke(this.ProxiedObject, array));
+					return (bool)(ReflectionCache.Methods[300].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -353,7 +353,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = value;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[301]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[301].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -375,7 +375,7 @@ namespace IxdaRen.System.Net.Sockets {
 				object[] array = null;
 				try
 				{
-					return (short)(((MethodBase)ReflectionCache.Methods[302]).Invoke(this.ProxiedObject, array));
+					return (short)(ReflectionCache.Methods[302].Invoke(this.ProxiedObject, array));
 				}
 				catch (TargetInvocationException ex)
 				{
@@ -390,7 +390,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = value;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[303]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[303].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -406,7 +406,7 @@ namespace IxdaRen.System.Net.Sockets {
 			object[] array = null;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[269]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[269].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -424,7 +424,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = ((endPoint != null) ? endPoint.ProxiedObject : null);
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[270]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[270].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -441,7 +441,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = port;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[271]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[271].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -458,7 +458,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = port;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[272]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[272].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -474,7 +474,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = ((multicastAddr != null) ? multicastAddr.ProxiedObject : null);
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[273]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[273].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -491,7 +491,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = ifindex;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[274]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[274].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -507,7 +507,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = ((multicastAddr != null) ? multicastAddr.ProxiedObject : null);
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[275]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[275].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -524,7 +524,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = ((multicastAddr != null) ? multicastAddr.ProxiedObject : null);
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[276]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[276].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -541,7 +541,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = timeToLive;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[277]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[277].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -558,7 +558,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = ((localAddress != null) ? localAddress.ProxiedObject : null);
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[278]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[278].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -575,7 +575,7 @@ namespace IxdaRen.System.Net.Sockets {
 			byte[] array2;
 			try
 			{
-				array2 = (byte[])((MethodBase)ReflectionCache.Methods[279]).Invoke(this.ProxiedObject, array);
+				array2 = (byte[])ReflectionCache.Methods[279].Invoke(this.ProxiedObject, array);
 				// When remoteEP is null, a new wrapper is created to carry the result back.
 				if (remoteEP == null)
 				{
@@ -603,7 +603,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = bytes;
 			try
 			{
-				return (int)(((MethodBase)ReflectionCache.Methods[280]).Invoke(this.ProxiedObject, array));
+				return (int)(ReflectionCache.Methods[280].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -621,7 +621,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[2] = ((endPoint != null) ? endPoint.ProxiedObject : null);
 			try
 			{
-				return (int)(((MethodBase)ReflectionCache.Methods[281]).Invoke(this.ProxiedObject, array));
+				return (int)(ReflectionCache.Methods[281].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -640,7 +640,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[3] = port;
 			try
 			{
-				return (int)(((MethodBase)ReflectionCache.Methods[282]).Invoke(this.ProxiedObject, array));
+				return (int)(ReflectionCache.Methods[282].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -663,7 +663,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[3] = state;
 			try
 			{
-				return (IAsyncResult)(((MethodBase)ReflectionCache.Methods[283]).Invoke(this.ProxiedObject, array));
+				return (IAsyncResult)(ReflectionCache.Methods[283].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -683,7 +683,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[4] = state;
 			try
 			{
-				return (IAsyncResult)(((MethodBase)ReflectionCache.Methods[284]).Invoke(this.ProxiedObject, array));
+				return (IAsyncResult)(ReflectionCache.Methods[284].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -704,7 +704,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[5] = state;
 			try
 			{
-				return (IAsyncResult)(((MethodBase)ReflectionCache.Methods[285]).Invoke(this.ProxiedObject, array));
+				return (IAsyncResult)(ReflectionCache.Methods[285].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -720,7 +720,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = asyncResult;
 			try
 			{
-				return (int)(((MethodBase)ReflectionCache.Methods[286]).Invoke(this.ProxiedObject, array));
+				return (int)(ReflectionCache.Methods[286].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -741,7 +741,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[1] = state;
 			try
 			{
-				return (IAsyncResult)(((MethodBase)ReflectionCache.Methods[287]).Invoke(this.ProxiedObject, array));
+				return (IAsyncResult)(ReflectionCache.Methods[287].Invoke(this.ProxiedObject, array));
 			}
 			catch (TargetInvocationException ex)
 			{
@@ -759,7 +759,7 @@ namespace IxdaRen.System.Net.Sockets {
 			byte[] array2;
 			try
 			{
-				array2 = (byte[])((MethodBase)ReflectionCache.Methods[288]).Invoke(this.ProxiedObject, array);
+				array2 = (byte[])ReflectionCache.Methods[288].Invoke(this.ProxiedObject, array);
 				if (remoteEP == null)
 				{
 					remoteEP = new IPEndPoint();
@@ -787,7 +787,7 @@ namespace IxdaRen.System.Net.Sockets {
 			array[0] = disposing;
 			try
 			{
-				((MethodBase)ReflectionCache.Methods[304]).Invoke(this.ProxiedObject, array);
+				ReflectionCache.Methods[304].Invoke(this.ProxiedObject, array);
 			}
 			catch (TargetInvocationException ex)
 			{
