@@ -50,7 +50,6 @@ public class HttpWebRequest : WebRequest, IProxyObject, IProxyMarker, ISerializa
 	/// </summary>
 	internal HttpWebRequest ()
 	{
-		return;
 	}
 
 	/// <summary>

@@ -61,9 +61,7 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		}
 		
 		public override bool Equals(object comparand) {
-			// Unproxify arguments
 			object proxiedComparand = (comparand is IProxyObject) ? ((IProxyObject) comparand).GetProxiedObject() : comparand;
-			// Call the method
 			return ProxiedObject.Equals(proxiedComparand);
 		}
 		
@@ -71,7 +69,6 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		/// Hashes the wrapped object, which keeps hashing consistent with Equals above.
 		/// </summary>
 		public override int GetHashCode() {
-			// Call the method
 			return ProxiedObject.GetHashCode();
 		}
 		
@@ -87,7 +84,6 @@ namespace IxdaRen.System.Net.NetworkInformation {
 		}
 		
 		public override string ToString() {
-			// Call the method
 			return ProxiedObject.ToString();
 		}
 	}
